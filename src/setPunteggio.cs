@@ -1,0 +1,297 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class setPunteggio : MonoBehaviour
+{
+	private int x1;
+	private int y1;
+	private int x2;
+	private int y2;
+	private int dimx;
+	private int dimy;
+	private int x0txt;
+	private int x0txtlivello;
+	private int x1txt;
+	private int xbarr;
+	private int y1barr;
+	private int y2barr;
+	private int hbarr;
+	private int xctxt;
+	private int y0txt;
+	private int y1txt;
+	private int y2txt;
+	private int htxt1;
+	private int htxt2;
+	private int htxtLev;
+	private int strw;
+	private int strw2;
+	private int x1b;
+	private int x2b;
+	private int y1b;
+	private int y2b;
+	private int y1b_;
+	private int y2b_;
+	private int dimxbarra;
+	private int xnumlev;
+	public GameObject objtxtcoppe;
+	public GameObject objtxtmosse;
+	public GameObject objtxtnumpuz;
+	public GameObject objtxtpotcoppe;
+	public GameObject objtxtrecord;
+	public GameObject objtxttop;
+	public GameObject barracoppeobj;
+	public GameObject barramosseobj;
+	private GUIText txtcoppe;
+	private GUIText txtmosse;
+	private GUIText txtnumpuz;
+	private GUIText txtpotcoppe;
+	private GUIText txtrecord;
+	private GUIText txttop;
+	private GUITexture barracoppe;
+	private GUITexture barramosse;
+	/// <summary>
+	/// -1 differs from any non-negative value, so the first Update writes every text that has a
+	/// non-negative value.
+	/// </summary>
+	private int lastcoppeplayer = -1;
+	private int lastmosselayer = -1;
+	private int lastlivelloplayer = -1;
+	private int lastpotcoppelayer = -1;
+	private int lastnumMinmosseplayer = -1;
+	private int lastrecordplayer = -1;
+	private int dimlocbarra;
+	/// <summary>
+	/// Every position is a fraction of a 600x200 design panel. Multiplying before dividing keeps
+	/// the integer truncation to one step. On a 480x800 screen, dimx = 480, dimy = 200 and xctxt =
+	/// 480*330/600 = 264.
+	/// </summary>
+	public virtual void Start()
+	{
+		x1 = 0;
+		x2 = Screen.width;
+		// The panel spans from three quarters of the height up to the top edge. GUI pixel y grows
+		// upward from the bottom, so this is the top quarter.
+		y1 = Screen.height * 3 / 4;
+		y2 = Screen.height;
+		dimx = x2 - x1;
+		dimy = y2 - y1;
+		xctxt = dimx * 330 / 600;
+		x0txt = dimx * 480 / 600;
+		x1txt = dimx * 280 / 360;
+		x0txtlivello = dimx * 60 / 600;
+		xnumlev = dimx * 205 / 600;
+		// Text rows are measured down from the top edge. With dimy = 200 the first row sits 80 px
+		// below the top.
+		y0txt = Screen.height - dimy * 80 / 200;
+		y1txt = Screen.height - dimy * 118 / 200;
+		y2txt = Screen.height - dimy * 158 / 200;
+		hbarr = dimy * 14 / 200;
+		htxt1 = dimy * 32 / 200;
+		htxt2 = dimy * 22 / 200;
+		// The level text is two thirds of the main text height: 32 becomes 21 after truncation.
+		htxtLev = htxt1 * 2 / 3;
+		strw = dimy * 10 / 200;
+		strw2 = strw / 2;
+		x1b = dimx * 343 / 600;
+		x2b = dimx * 540 / 600;
+		dimxbarra = x2b - x1b;
+		// y1b, y2b and their _ variants are computed here but not used below.
+		y1b = dimy * 98 / 200 + strw / 2;
+		y2b = dimy * 138 / 200 + strw / 2;
+		y1b_ = y1b + strw2;
+		y2b_ = y2b + strw2;
+		xbarr = dimx * 343 / 600;
+		y1barr = Screen.height - dimy * 109 / 200;
+		y2barr = Screen.height - dimy * 150 / 200;
+		int heightLoc = dimy;
+		// pixelInset is a Rect struct, so each field is changed on a copy and assigned back.
+		// Changing the copy alone would not move the texture.
+		Rect insetHeight = guiTexture.pixelInset;
+		insetHeight.height = heightLoc;
+		guiTexture.pixelInset = insetHeight;
+		int widthLoc = dimx;
+		Rect insetWidth = guiTexture.pixelInset;
+		insetWidth.width = widthLoc;
+		guiTexture.pixelInset = insetWidth;
+		int xLoc = x1;
+		Rect insetX = guiTexture.pixelInset;
+		insetX.x = xLoc;
+		guiTexture.pixelInset = insetX;
+		int yLoc = y1;
+		Rect insetY = guiTexture.pixelInset;
+		insetY.y = yLoc;
+		guiTexture.pixelInset = insetY;
+		// All eight inspector objects must be assigned and carry the named component, or the casts
+		// below fail.
+		txtcoppe = (GUIText)(objtxtcoppe.GetComponent("GUIText"));
+		txtmosse = (GUIText)(objtxtmosse.GetComponent("GUIText"));
+		txtnumpuz = (GUIText)(objtxtnumpuz.GetComponent("GUIText"));
+		txtpotcoppe = (GUIText)(objtxtpotcoppe.GetComponent("GUIText"));
+		txtrecord = (GUIText)(objtxtrecord.GetComponent("GUIText"));
+		txttop = (GUIText)(objtxttop.GetComponent("GUIText"));
+		barracoppe = (GUITexture)(barracoppeobj.GetComponent("GUITexture"));
+		barramosse = (GUITexture)(barramosseobj.GetComponent("GUITexture"));
+		txtcoppe.fontSize = htxt1;
+		int xLoc2 = x0txt;
+		Vector2 offsetCoppeX = txtcoppe.pixelOffset;
+		offsetCoppeX.x = xLoc2;
+		txtcoppe.pixelOffset = offsetCoppeX;
+		int yLoc2 = y0txt;
+		Vector2 offsetCoppeY = txtcoppe.pixelOffset;
+		offsetCoppeY.y = yLoc2;
+		txtcoppe.pixelOffset = offsetCoppeY;
+		txtmosse.fontSize = htxt2;
+		int xLoc3 = xctxt;
+		Vector2 offsetMosseX = txtmosse.pixelOffset;
+		offsetMosseX.x = xLoc3;
+		txtmosse.pixelOffset = offsetMosseX;
+		int yLoc3 = y1txt;
+		Vector2 offsetMosseY = txtmosse.pixelOffset;
+		offsetMosseY.y = yLoc3;
+		txtmosse.pixelOffset = offsetMosseY;
+		txtnumpuz.fontSize = htxt1;
+		int xLoc4 = xnumlev;
+		Vector2 offsetNumpuzX = txtnumpuz.pixelOffset;
+		offsetNumpuzX.x = xLoc4;
+		txtnumpuz.pixelOffset = offsetNumpuzX;
+		int yLoc4 = y0txt;
+		Vector2 offsetNumpuzY = txtnumpuz.pixelOffset;
+		offsetNumpuzY.y = yLoc4;
+		txtnumpuz.pixelOffset = offsetNumpuzY;
+		txtpotcoppe.fontSize = htxt2;
+		int xLoc5 = xctxt;
+		Vector2 offsetPotcoppeX = txtpotcoppe.pixelOffset;
+		offsetPotcoppeX.x = xLoc5;
+		txtpotcoppe.pixelOffset = offsetPotcoppeX;
+		int yLoc5 = y2txt;
+		Vector2 offsetPotcoppeY = txtpotcoppe.pixelOffset;
+		offsetPotcoppeY.y = yLoc5;
+		txtpotcoppe.pixelOffset = offsetPotcoppeY;
+		txtrecord.fontSize = htxt2;
+		int xLoc6 = xnumlev;
+		Vector2 offsetRecordX = txtrecord.pixelOffset;
+		offsetRecordX.x = xLoc6;
+		txtrecord.pixelOffset = offsetRecordX;
+		int yLoc6 = y1txt;
+		Vector2 offsetRecordY = txtrecord.pixelOffset;
+		offsetRecordY.y = yLoc6;
+		txtrecord.pixelOffset = offsetRecordY;
+		txttop.fontSize = htxt2;
+		int xLoc7 = xnumlev;
+		Vector2 offsetTopX = txttop.pixelOffset;
+		offsetTopX.x = xLoc7;
+		txttop.pixelOffset = offsetTopX;
+		int yLoc7 = y2txt;
+		Vector2 offsetTopY = txttop.pixelOffset;
+		offsetTopY.y = yLoc7;
+		txttop.pixelOffset = offsetTopY;
+		int xLoc8 = xbarr;
+		Rect insetMosseX = barramosse.pixelInset;
+		insetMosseX.x = xLoc8;
+		barramosse.pixelInset = insetMosseX;
+		int yLoc8 = y1barr;
+		Rect insetMosseY = barramosse.pixelInset;
+		insetMosseY.y = yLoc8;
+		barramosse.pixelInset = insetMosseY;
+		// Both bars start at full width (dimxbarra). Update then shrinks them to a fraction of it.
+		int widthLoc2 = dimxbarra;
+		Rect insetMosseWidth = barramosse.pixelInset;
+		insetMosseWidth.width = widthLoc2;
+		barramosse.pixelInset = insetMosseWidth;
+		int heightLoc2 = hbarr;
+		Rect insetMosseHeight = barramosse.pixelInset;
+		insetMosseHeight.height = heightLoc2;
+		barramosse.pixelInset = insetMosseHeight;
+		int xLoc9 = xbarr;
+		Rect insetCoppeX = barracoppe.pixelInset;
+		insetCoppeX.x = xLoc9;
+		barracoppe.pixelInset = insetCoppeX;
+		int yLoc9 = y2barr;
+		Rect insetCoppeY = barracoppe.pixelInset;
+		insetCoppeY.y = yLoc9;
+		barracoppe.pixelInset = insetCoppeY;
+		int widthLoc3 = dimxbarra;
+		Rect insetCoppeWidth = barracoppe.pixelInset;
+		insetCoppeWidth.width = widthLoc3;
+		barracoppe.pixelInset = insetCoppeWidth;
+		int heightLoc3 = hbarr;
+		Rect insetCoppeHeight = barracoppe.pixelInset;
+		insetCoppeHeight.height = heightLoc3;
+		barracoppe.pixelInset = insetCoppeHeight;
+	}
+	
+	/// <summary>
+	/// Texts and bars are rebuilt only when the watched value differs from the cached one, so
+	/// unchanged frames build no strings.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (lastcoppeplayer != varbase.coppeplayer)
+		{
+			txtcoppe.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.coppeplayer);
+			lastcoppeplayer = varbase.coppeplayer;
+		}
+		if (lastlivelloplayer != varbase.livello)
+		{
+			txtnumpuz.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.livello);
+			lastlivelloplayer = varbase.livello;
+		}
+		if (lastmosselayer != varbase.contamosse)
+		{
+			txtmosse.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.contamosse);
+			lastmosselayer = varbase.contamosse;
+			// Once the puzzle is solved, the bar uses the stored old_ fraction instead of
+			// recomputing it.
+			if (varbase.risolto)
+			{
+				// The fraction scales the full bar width and is truncated: 0.5 * 197 gives 98 px.
+				dimlocbarra = (int)(varbase.old_parambarramosse * dimxbarra);
+			}
+			else
+			{
+				dimlocbarra = (int)(varbase.parambarramosse() * dimxbarra);
+			}
+			int widthLoc = dimlocbarra;
+			Rect insetMosseWidth = barramosse.pixelInset;
+			insetMosseWidth.width = widthLoc;
+			barramosse.pixelInset = insetMosseWidth;
+		}
+		if (lastpotcoppelayer != varbase.potenzialicoppe())
+		{
+			txtpotcoppe.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.potenzialicoppe());
+			lastpotcoppelayer = varbase.contamosse;
+			if (varbase.risolto)
+			{
+				dimlocbarra = (int)(varbase.old_parambarracoppe * dimxbarra);
+			}
+			else
+			{
+				dimlocbarra = (int)(varbase.parambarracoppe() * dimxbarra);
+			}
+			int widthLoc2 = dimlocbarra;
+			Rect insetCoppeWidth = barracoppe.pixelInset;
+			insetCoppeWidth.width = widthLoc2;
+			barracoppe.pixelInset = insetCoppeWidth;
+		}
+		// livello indexes Qminimi as level - 1, so level 0 is skipped to avoid index -1.
+		if (varbase.livello > 0)
+		{
+			// The record is reread every frame, but the text is rewritten only when it changes.
+			if (lastrecordplayer != varbase.Qminimi[varbase.livello - 1])
+			{
+				txtrecord.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.Qminimi[varbase.livello - 1]);
+				lastrecordplayer = varbase.Qminimi[varbase.livello - 1];
+			}
+		}
+		if (lastnumMinmosseplayer != varbase.numMinmosse)
+		{
+			txttop.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.numMinmosse);
+			lastnumMinmosseplayer = varbase.numMinmosse;
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}

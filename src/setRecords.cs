@@ -1,0 +1,359 @@
+using System;
+using System.Collections;
+using UnityEngine;
+[Serializable]
+public class setrecords : MonoBehaviour
+{
+	private int x1txt;
+	private int x2txt;
+	private int y1txt;
+	private int x1;
+	private int x2;
+	private int w1;
+	private int y1;
+	private int y2;
+	private int h1;
+	public GameObject objtxtGrInd;
+	public GameObject objtxtGrNomi;
+	public GameObject objtxtGrQ;
+	public GameObject objtxtGrPunti;
+	public GameObject[] objtxtind = new GameObject[11];
+	private GUIText[] txtind = new GUIText[11];
+	public GameObject[] objtxtnomi = new GameObject[11];
+	private GUIText[] txtnomi = new GUIText[11];
+	public GameObject[] objtxtquadri = new GameObject[11];
+	private GUIText[] txtquadri = new GUIText[11];
+	public GameObject[] objtxtpunti = new GameObject[11];
+	private GUIText[] txtpunti = new GUIText[11];
+	public GameObject objtxtplease;
+	private GUIText txtplease;
+	private int htOffy0;
+	private int h20rec;
+	private int h1rec;
+	private int text_y;
+	private int text_x;
+	private int offx0;
+	private int offx1;
+	private int offx2;
+	private int offxq;
+	private int xwait;
+	private int ywait;
+	private bool todownload = true;
+	private string URLTopScores = "http://www.leaderboard-host.example/Games/unpuzzle/leaderboard/TopScore.php";
+	private string URLRank = "http://www.leaderboard-host.example/Games/unpuzzle/leaderboard/GrabRank.php?idh=";
+	private varbase myvarbase;
+	public virtual void Start()
+	{
+		GameObject oMain = null;
+		// The scene must contain an object named "Sfondo" with a varbase component, or the cast
+		// fails.
+		oMain = GameObject.Find("Sfondo");
+		myvarbase = (varbase)(oMain.GetComponent("varbase"));
+		x1 = 0;
+		x2 = Screen.width;
+		// The header has a 480:80 aspect ratio, so a 480 px wide screen gives an 80 px header.
+		y1 = Screen.height - Screen.width * 80 / 480;
+		y2 = Screen.height;
+		int heightLoc = y2 - y1;
+		Rect insetHeight = guiTexture.pixelInset;
+		insetHeight.height = heightLoc;
+		guiTexture.pixelInset = insetHeight;
+		int widthLoc = x2 - x1;
+		Rect insetWidth = guiTexture.pixelInset;
+		insetWidth.width = widthLoc;
+		guiTexture.pixelInset = insetWidth;
+		int xLoc = x1;
+		Rect insetX = guiTexture.pixelInset;
+		insetX.x = xLoc;
+		guiTexture.pixelInset = insetX;
+		int yLoc = y1;
+		Rect insetY = guiTexture.pixelInset;
+		insetY.y = yLoc;
+		guiTexture.pixelInset = insetY;
+		{
+			int i = default(int);
+			// Each of the four inspector arrays must hold 11 assigned objects: ten list rows plus
+			// one player row.
+			for (i = 0; i < (11); i++)
+			{
+				txtind[i] = (GUIText)(objtxtind[i].GetComponent("GUIText"));
+			}
+		}
+		{
+			int i = default(int);
+			for (i = 0; i < (11); i++)
+			{
+				txtnomi[i] = (GUIText)(objtxtnomi[i].GetComponent("GUIText"));
+			}
+		}
+		{
+			int i = default(int);
+			for (i = 0; i < (11); i++)
+			{
+				txtquadri[i] = (GUIText)(objtxtquadri[i].GetComponent("GUIText"));
+			}
+		}
+		{
+			int i = default(int);
+			for (i = 0; i < (11); i++)
+			{
+				txtpunti[i] = (GUIText)(objtxtpunti[i].GetComponent("GUIText"));
+			}
+		}
+		txtplease = (GUIText)(objtxtplease.GetComponent("GUIText"));
+		// This has the same height as the header band, so the rows start just below it.
+		htOffy0 = 80 * Screen.width / 480;
+		h20rec = Screen.height - htOffy0;
+		// The remaining height is split into 12 rows. The top ten use rows 1-10, and row 11 can
+		// hold the player. For 800 - 80 = 720, each row is 60 px.
+		h1rec = h20rec / 12;
+		offx0 = Screen.width / 8;
+		offx1 = Screen.width / 5;
+		offx2 = Screen.width * 19 / 20;
+		offxq = Screen.width * 13 / 20;
+		xwait = Screen.width / 2;
+		ywait = Screen.height / 2;
+		// The waiting text stays visible and the list groups stay hidden until a download
+		// succeeds.
+		primaattivazione();
+	}
+	
+	public virtual void primaattivazione()
+	{
+		objtxtplease.SetActive(true);
+		objtxtGrInd.SetActive(false);
+		objtxtGrNomi.SetActive(false);
+		objtxtGrQ.SetActive(false);
+		objtxtGrPunti.SetActive(false);
+	}
+	
+	public virtual void aggiornaweb()
+	{
+		StartCoroutine(upweb());
+	}
+	
+	public virtual void aggiornaRankweb()
+	{
+		StartCoroutine(uprankweb());
+	}
+	
+	/// <summary>
+	/// Nothing is requested while not connected, so the waiting text remains.
+	/// </summary>
+	public virtual IEnumerator upweb()
+	{
+		if (varbase.connesso)
+		{
+			string url;
+			url = Boo.Lang.Runtime.RuntimeServices.op_Addition(URLTopScores, "?ver=1");
+			WWW www;
+			www = new WWW(url);
+			// The coroutine resumes once the download finishes or fails.
+			yield return www;
+			// On error the failure is only logged, and the screen keeps showing the waiting text.
+			if (www.error == null)
+			{
+				impostawww1(www.text);
+				disegna();
+			}
+			else
+			{
+				Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("WWW Error: ", www.error));
+			}
+		}
+	}
+	
+	public virtual IEnumerator uprankweb()
+	{
+		// Same flow as upweb, but it fetches the player's rank by IdPlayer2.
+		if (varbase.connesso)
+		{
+			Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("WWW Rank fo : ", varbase.IdPlayer2));
+			string url2;
+			url2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(URLRank, varbase.IdPlayer2);
+			WWW www2;
+			www2 = new WWW(url2);
+			yield return www2;
+			if (www2.error == null)
+			{
+				impostawww2(www2.text);
+				disegna2();
+			}
+			else
+			{
+				Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("WWW Error: ", www2.error));
+			}
+		}
+	}
+	
+	public virtual void impostawww1(string parametro)
+	{
+		varbase.ImpostaIrecords(parametro);
+	}
+	
+	public virtual void impostawww2(string parametro)
+	{
+		varbase.ImpostaPosPlayer(parametro);
+	}
+	
+	public virtual void disegna()
+	{
+		// Switches from the waiting text to the list groups.
+		objtxtplease.SetActive(false);
+		objtxtGrInd.SetActive(true);
+		objtxtGrNomi.SetActive(true);
+		objtxtGrQ.SetActive(true);
+		objtxtGrPunti.SetActive(true);
+		{
+			int i = default(int);
+			int fsice;
+			fsice = h1rec / 2;
+			// Only slots 0-9 are filled here; slot 10 is kept for the player's own row in
+			// disegna2.
+			for (i = 0; i < (10); i++)
+			{
+				txtind[i].fontSize = fsice;
+				txtnomi[i].fontSize = fsice;
+				// The count column uses four fifths of the row font size.
+				txtquadri[i].fontSize = fsice * 4 / 5;
+				txtpunti[i].fontSize = fsice;
+				// Row i sits i + 1 row heights below the header. With h1rec 60 on an 800 px
+				// screen, the first row is at 800 - 60 - 80 = 660.
+				text_y = Screen.height - h1rec * (i + 1) - htOffy0;
+				text_x = offx0;
+				int xLoc = text_x;
+				Vector2 offsetIndX = txtind[i].pixelOffset;
+				offsetIndX.x = xLoc;
+				txtind[i].pixelOffset = offsetIndX;
+				int yLoc = text_y;
+				Vector2 offsetIndY = txtind[i].pixelOffset;
+				offsetIndY.y = yLoc;
+				txtind[i].pixelOffset = offsetIndY;
+				// The rank column shows 1-based positions.
+				txtind[i].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (i + 1));
+				text_x = offx1;
+				int xLoc2 = text_x;
+				Vector2 offsetNomiX = txtnomi[i].pixelOffset;
+				offsetNomiX.x = xLoc2;
+				txtnomi[i].pixelOffset = offsetNomiX;
+				int yLoc2 = text_y;
+				Vector2 offsetNomiY = txtnomi[i].pixelOffset;
+				offsetNomiY.y = yLoc2;
+				txtnomi[i].pixelOffset = offsetNomiY;
+				txtnomi[i].text = varbase.RecordsName[i];
+				text_x = offxq;
+				int xLoc3 = text_x;
+				Vector2 offsetQuadriX = txtquadri[i].pixelOffset;
+				offsetQuadriX.x = xLoc3;
+				txtquadri[i].pixelOffset = offsetQuadriX;
+				int yLoc3 = text_y;
+				Vector2 offsetQuadriY = txtquadri[i].pixelOffset;
+				offsetQuadriY.y = yLoc3;
+				txtquadri[i].pixelOffset = offsetQuadriY;
+				txtquadri[i].text = varbase.RecordsQuadri[i];
+				text_x = offx2;
+				int xLoc4 = text_x;
+				Vector2 offsetPuntiX = txtpunti[i].pixelOffset;
+				offsetPuntiX.x = xLoc4;
+				txtpunti[i].pixelOffset = offsetPuntiX;
+				int yLoc4 = text_y;
+				Vector2 offsetPuntiY = txtpunti[i].pixelOffset;
+				offsetPuntiY.y = yLoc4;
+				txtpunti[i].pixelOffset = offsetPuntiY;
+				txtpunti[i].text = varbase.RecordsValue[i];
+			}
+		}
+	}
+	
+	public virtual void disegna2()
+	{
+		// Position 0 means the player has no rank, so nothing changes, not even the waiting text.
+		if (varbase.PosRecordPlayerInt == 0)
+		{
+			return;
+		}
+		objtxtplease.SetActive(false);
+		objtxtGrInd.SetActive(true);
+		objtxtGrNomi.SetActive(true);
+		objtxtGrQ.SetActive(true);
+		objtxtGrPunti.SetActive(true);
+		objtxtind[10].SetActive(true);
+		objtxtnomi[10].SetActive(true);
+		objtxtquadri[10].SetActive(true);
+		objtxtpunti[10].SetActive(true);
+		int fsice = h1rec / 2;
+		txtind[10].fontSize = fsice;
+		txtnomi[10].fontSize = fsice;
+		txtquadri[10].fontSize = fsice * 4 / 5;
+		txtpunti[10].fontSize = fsice;
+		// Ranks 1-10 overlay that row of the list. Any higher rank goes on row 11, below the list.
+		if (varbase.PosRecordPlayerInt < 11)
+		{
+			text_y = Screen.height - h1rec * varbase.PosRecordPlayerInt - htOffy0;
+		}
+		else
+		{
+			text_y = Screen.height - h1rec * 11 - htOffy0;
+		}
+		text_x = offx0;
+		int xLoc = text_x;
+		Vector2 offsetIndX = txtind[10].pixelOffset;
+		offsetIndX.x = xLoc;
+		txtind[10].pixelOffset = offsetIndX;
+		int yLoc = text_y;
+		Vector2 offsetIndY = txtind[10].pixelOffset;
+		offsetIndY.y = yLoc;
+		txtind[10].pixelOffset = offsetIndY;
+		txtind[10].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.PosRecordPlayerInt);
+		text_x = offx1;
+		int xLoc2 = text_x;
+		Vector2 offsetNomiX = txtnomi[10].pixelOffset;
+		offsetNomiX.x = xLoc2;
+		txtnomi[10].pixelOffset = offsetNomiX;
+		int yLoc2 = text_y;
+		Vector2 offsetNomiY = txtnomi[10].pixelOffset;
+		offsetNomiY.y = yLoc2;
+		txtnomi[10].pixelOffset = offsetNomiY;
+		txtnomi[10].text = varbase.NomePlayer;
+		text_x = offxq;
+		int xLoc3 = text_x;
+		Vector2 offsetQuadriX = txtquadri[10].pixelOffset;
+		offsetQuadriX.x = xLoc3;
+		txtquadri[10].pixelOffset = offsetQuadriX;
+		int yLoc3 = text_y;
+		Vector2 offsetQuadriY = txtquadri[10].pixelOffset;
+		offsetQuadriY.y = yLoc3;
+		txtquadri[10].pixelOffset = offsetQuadriY;
+		int sommaQ;
+		sommaQ = 0;
+		{
+			int x = default(int);
+			// This counts the levels with a positive Qrisolti2 value; it does not add up the
+			// values themselves.
+			for (x = 0; x < varbase.totaleLivelli; x++)
+			{
+				if (varbase.Qrisolti2[x] > 0)
+				{
+					sommaQ++;
+				}
+			}
+		}
+		txtquadri[10].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, sommaQ);
+		text_x = offx2;
+		int xLoc4 = text_x;
+		Vector2 offsetPuntiX = txtpunti[10].pixelOffset;
+		offsetPuntiX.x = xLoc4;
+		txtpunti[10].pixelOffset = offsetPuntiX;
+		int yLoc4 = text_y;
+		Vector2 offsetPuntiY = txtpunti[10].pixelOffset;
+		offsetPuntiY.y = yLoc4;
+		txtpunti[10].pixelOffset = offsetPuntiY;
+		// For the player, the points column shows coppeplayer.
+		txtpunti[10].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.coppeplayer);
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}
