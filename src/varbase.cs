@@ -3341,6 +3341,35 @@ public class varbase : MonoBehaviour
 
 	
 	/// <summary>
+	/// Fills the top ten from the leaderboard's reply, best first: one line per player with name,
+	/// cups and solved levels separated by tabs. Rows that the reply does not reach stay empty.
+	/// </summary>
+	public static void ImpostaIrecords(string parametro)
+	{
+		string[] righe = parametro.Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+		System.Int32 i;
+		i = 0;
+		while ((i < 10))
+		{
+			varbase.RecordsName[i] = string.Empty;
+			varbase.RecordsValue[i] = string.Empty;
+			varbase.RecordsQuadri[i] = string.Empty;
+			if ((i < righe.Length))
+			{
+				string[] campi = righe[i].TrimEnd('\r').Split('\t');
+				if ((campi.Length == 3))
+				{
+					varbase.RecordsName[i] = campi[0];
+					varbase.RecordsValue[i] = campi[1];
+					varbase.RecordsQuadri[i] = campi[2];
+				}
+			}
+			i++;
+		}
+	}
+
+	
+	/// <summary>
 	/// Only the first id from the server is kept. After that, the stored id is sent back and server
 	/// replies are ignored.
 	/// </summary>
