@@ -128,6 +128,7 @@ public class Scena
 		soundoff.AddComponent<soundscr>().tipo = 1;
 		GameObject soundon = Immagine("bottone_soundon", playboard);
 		soundon.AddComponent<soundscr>().tipo = 2;
+		soundoff.SetActive(false);
 
 		// Help-me page
 		GameObject helpmepage = Immagine("Helpmepage", null, "helpme", true);

@@ -256,10 +256,12 @@ public class setPunteggio : MonoBehaviour
 			insetMosseWidth.width = widthLoc;
 			barramosse.pixelInset = insetMosseWidth;
 		}
-		if (lastpotcoppelayer != varbase.potenzialicoppe())
+		// After a solve the text shows the cups that were awarded, as the bars use the old_ values.
+		int potcoppe = varbase.risolto ? varbase.old_potenzialicoppe : varbase.potenzialicoppe();
+		if (lastpotcoppelayer != potcoppe)
 		{
-			txtpotcoppe.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.potenzialicoppe());
-			lastpotcoppelayer = varbase.contamosse;
+			txtpotcoppe.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, potcoppe);
+			lastpotcoppelayer = potcoppe;
 			if (varbase.risolto)
 			{
 				dimlocbarra = (int)(varbase.old_parambarracoppe * dimxbarra);

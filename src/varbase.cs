@@ -3163,7 +3163,7 @@ public class varbase : MonoBehaviour
 		offset.y = (Screen.width * 20) / 480;
 		testo.pixelOffset = offset;
 		testo.fontSize = (Screen.width * 28) / 480;
-		testo.text = RuntimeServices.op_Addition(string.Empty, varbase.potenzialicoppe());
+		testo.text = RuntimeServices.op_Addition(string.Empty, varbase.puntiappenaaggiunti);
 	}
 
 	
@@ -3605,6 +3605,7 @@ public class varbase : MonoBehaviour
 			basequadro = GameObject.Find("basequadro");
 			varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 		}
+		varbase.myquadro.inrestart = 1;
 		varbase.myquadro.SetUpQuadro(varbase.livello);
 		varbase.toglirisolto();
 		varbase.memorizzaposizionequadro();

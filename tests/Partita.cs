@@ -33,6 +33,36 @@ public abstract class Partita : IDisposable
 		return string.Join("\n", scena.Mostra());
 	}
 
+	protected static pedina Pezzo(int indice)
+	{
+		return (pedina)varbase.myvarbase.pedine[indice].GetComponent(typeof(pedina));
+	}
+
+	/// <summary>The middle of the block's own anchor cell, in screen pixels.</summary>
+	protected static Vector2 Cella(int indice)
+	{
+		pedina p = Pezzo(indice);
+		int dx = varbase.myquadro.dimerpedx, dy = varbase.myquadro.dimerpedy;
+		int alto = new[] { 3, 4, 7, 8, 9 }.Contains(p.tipo) ? dy : 0;
+		return new Vector2(p.x1 + dx / 2, p.y1 + alto + dy / 2);
+	}
+
+	/// <summary>Drags a block by whole cells: 1 right, 2 up the grid (down the screen), 3 left, 4 down the grid.</summary>
+	protected void Trascina(int indice, int direzione, int celle = 1)
+	{
+		Vector2 da = Cella(indice);
+		float passo = celle * (direzione == 1 || direzione == 3 ? varbase.myquadro.dimerpedx : varbase.myquadro.dimerpedy);
+		float x = direzione == 1 ? passo : direzione == 3 ? -passo : 0;
+		float y = direzione == 4 ? passo : direzione == 2 ? -passo : 0;
+		scena.Drag(da.x, da.y, da.x + x, da.y + y);
+	}
+
+	protected void Tocca(int indice)
+	{
+		Vector2 c = Cella(indice);
+		scena.Tap(c.x, c.y);
+	}
+
 	public void Dispose()
 	{
 		Motore.uscita = Console.Out;
