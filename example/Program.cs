@@ -5,7 +5,9 @@ using UnityEngine;
 /// <summary>
 /// The start: builds the scene, runs its first frame and then one command a line from standard
 /// input (tap X Y, drag X1 Y1 X2 Y2, key escape, type TEXT, frames N, show) until the input ends
-/// or the game quits. Settings: --screen WxH, --save DIR, --reachability none|carrier|lan.
+/// or the game quits. Settings: --screen WxH, --save DIR, --reachability none|carrier|lan, and
+/// --leaderboard PORT, which starts the leaderboard stand-in on 127.0.0.1:PORT and points the
+/// game's http_proxy at it.
 /// </summary>
 public static class Program
 {
@@ -22,6 +24,11 @@ public static class Program
 			{
 				larghezza = int.Parse(valore.Split('x')[0]);
 				altezza = int.Parse(valore.Split('x')[1]);
+			}
+			else if (argomenti[i] == "--leaderboard")
+			{
+				new ServerClassifica(int.Parse(valore));
+				Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + valore);
 			}
 			else if (argomenti[i] == "--reachability")
 			{

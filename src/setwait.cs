@@ -21,8 +21,8 @@ verticalOffset.y =(      offsetY = centerY)
 ;
 UnityEngine.Vector2 appliedVertical;
 x.pixelOffset = appliedVertical = verticalOffset;
-// Mobile data counts as not connected here, so the message also shows on carrier networks.
-if ((UnityEngine.Application.internetReachability == UnityEngine.NetworkReachability.ReachableViaLocalAreaNetwork)) {
+// The message shows only when the device cannot reach any network.
+if ((UnityEngine.Application.internetReachability != UnityEngine.NetworkReachability.NotReachable)) {
 return;
 };
 x.text = "No Internet Connection";

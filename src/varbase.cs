@@ -476,6 +476,7 @@ public class varbase : MonoBehaviour
 		varbase.apritutto();
 		varbase.partiteiniziate++;
 		varbase.svuotaleaderboard();
+		varbase.connesso = varbase.CheckForInternetConnection();
 		if (varbase.connesso)
 		{
 			if (!varbase.myvarbase.intestanalytics)
@@ -495,7 +496,6 @@ public class varbase : MonoBehaviour
 		{
 			UnityEngine.MonoBehaviour.print("Niente Internet");
 		}
-		varbase.connesso = varbase.CheckForInternetConnection();
 		varbase.startmenu();
 	}
 
@@ -742,6 +742,7 @@ public class varbase : MonoBehaviour
 		varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 		varbase.myquadro.inrestart = 1;
 		varbase.myquadro.SetUpQuadro(varbase.livello);
+		varbase.fasegioco = 1;
 		varbase.statohelpme = 2;
 		varbase.Restartgame();
 	}
@@ -3663,14 +3664,13 @@ public class varbase : MonoBehaviour
 
 	
 	/// <summary>
-	/// Adds only the minutes component of the elapsed time, 0..59, and then restarts the interval.
-	/// For example, 75 minutes since the last save adds 15. The line order written here must match
-	/// apriinfoanalytics.
+	/// Adds the whole minutes elapsed since the last save, and then restarts the interval. The line
+	/// order written here must match apriinfoanalytics.
 	/// </summary>
 	public static void salvainfoanalytics()
 	{
 		varbase.timesalvataggio = System.DateTime.Now;
-		System.Int32 minuti = (System.DateTime.Now - varbase.timeapertura).Minutes;
+		System.Int32 minuti = (System.Int32)(System.DateTime.Now - varbase.timeapertura).TotalMinutes;
 		varbase.totaltimegiocato += minuti;
 		varbase.timeapertura = System.DateTime.Now;
 		System.Int32 oggi = System.DateTime.Now.DayOfYear;

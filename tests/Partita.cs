@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -14,6 +17,21 @@ public abstract class Partita : IDisposable
 	protected string salvataggi = Path.Combine(Path.GetTempPath(), "unpuzzle-" + Guid.NewGuid().ToString("N"));
 	protected StringWriter uscita = new StringWriter();
 	protected Scena scena;
+
+	/// <summary>
+	/// The game's proxy, where an online test starts the leaderboard stand-in; with nothing there,
+	/// every request fails and the game is offline.
+	/// </summary>
+	protected static int portaProxy;
+
+	static Partita()
+	{
+		TcpListener libera = new TcpListener(IPAddress.Loopback, 0);
+		libera.Start();
+		portaProxy = ((IPEndPoint)libera.LocalEndpoint).Port;
+		libera.Stop();
+		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + portaProxy);
+	}
 
 	protected void Avvia(NetworkReachability rete = NetworkReachability.ReachableViaLocalAreaNetwork)
 	{
