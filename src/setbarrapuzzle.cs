@@ -196,11 +196,15 @@ public class setbarrapuzzle : MonoBehaviour
 		// Scroll limit is 61 rows; the visible window ends near level 70 only if there are about
 		// 70 levels.
 		maxglobale = offery * 61;
-		// Starts scrolled so the current level is the top row, capped at row 44.
+		// Starts scrolled so the current level is the top row, kept between row 0 and row 44.
 		int num9 = varbase.livello - 1;
 		if (num9 > 44)
 		{
 			num9 = 44;
+		}
+		if (num9 < 0)
+		{
+			num9 = 0;
 		}
 		offgloabale = num9 * offery;
 		// Every array here is used up to index 10, so all five inspector arrays must hold 11

@@ -378,9 +378,10 @@ namespace UnityEngine
 					Chiama(s, "Start");
 				}
 			}
-			foreach (MonoBehaviour s in script)
+			// What a script switches on during the Update pass has its Update from the next frame.
+			foreach (MonoBehaviour s in script.Where(s => s.avviato && Attivo(s)).ToList())
 			{
-				if (s.avviato && Attivo(s)) Chiama(s, "Update");
+				if (Attivo(s)) Chiama(s, "Update");
 			}
 			foreach (Coroutine c in coroutine.ToList())
 			{

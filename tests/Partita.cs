@@ -75,6 +75,22 @@ public abstract class Partita : IDisposable
 		scena.Drag(da.x, da.y, da.x + x, da.y + y);
 	}
 
+	protected static void Sposta(int indice, int direzione)
+	{
+		if (direzione == 1) varbase.SpostaPedDx(indice);
+		else if (direzione == 2) varbase.SpostaPedUp(indice);
+		else if (direzione == 3) varbase.SpostaPedSx(indice);
+		else varbase.SpostaPedDown(indice);
+	}
+
+	/// <summary>Replays the level's stored solution through the game's move code, then one frame.</summary>
+	protected void Risolvi()
+	{
+		soluzioni.impostasoluzione(varbase.livello);
+		for (int k = 0; k < soluzioni.nummosse; k++) Sposta(soluzioni.indped[k], soluzioni.dir[k]);
+		scena.Fotogrammi(1);
+	}
+
 	protected void Tocca(int indice)
 	{
 		Vector2 c = Cella(indice);

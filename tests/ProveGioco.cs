@@ -121,8 +121,7 @@ public class ProveGioco : Partita
 	public void LUltimoLivelloMostraIlPannelloFinale()
 	{
 		AvviaAlLivello(70);
-		soluzioni.impostasoluzione(70);
-		for (int k = 0; k < soluzioni.nummosse; k++) ProveRegole.Sposta(soluzioni.indped[k], soluzioni.dir[k]);
+		Risolvi();
 		string schermo = Schermo();
 		Assert.Contains("texture great_panel", schermo);
 		Assert.DoesNotContain("texture barra_solved", schermo);

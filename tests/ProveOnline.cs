@@ -74,9 +74,7 @@ public class ProveOnline : Partita
 		Salva("S0.txt", 1);
 		Avvia();
 		scena.Tap(240, 390);
-		soluzioni.impostasoluzione(1);
-		for (int k = 0; k < soluzioni.nummosse; k++) ProveRegole.Sposta(soluzioni.indped[k], soluzioni.dir[k]);
-		scena.Fotogrammi(1);
+		Risolvi();
 		Assert.Equal("1", varbase.IdPlayer2);
 		Assert.Equal("1", Riga("infoP", 1));
 		Assert.Equal("Anonymous\t440\t1\n", Chiedi("TopScore.php"));

@@ -9,14 +9,6 @@ public class ProveRegole : Partita
 		return direzione == 1 ? varbase.LiberaDx(indice) : direzione == 2 ? varbase.LiberaUp(indice) : direzione == 3 ? varbase.LiberaSx(indice) : varbase.LiberaDown(indice);
 	}
 
-	public static void Sposta(int indice, int direzione)
-	{
-		if (direzione == 1) varbase.SpostaPedDx(indice);
-		else if (direzione == 2) varbase.SpostaPedUp(indice);
-		else if (direzione == 3) varbase.SpostaPedSx(indice);
-		else varbase.SpostaPedDown(indice);
-	}
-
 	[Fact]
 	public void OgniSoluzioneERispettaLeRegoleERisolveIlLivello()
 	{
