@@ -31,8 +31,6 @@ public class ServerClassifica : IDisposable
 		new Thread(Servi) { IsBackground = true }.Start();
 	}
 
-	public int Porta { get { return ((IPEndPoint)ascolto.LocalEndpoint).Port; } }
-
 	public void Dispose()
 	{
 		ascolto.Stop();

@@ -96,6 +96,9 @@ public class ProveOnline : Partita
 		Assert.Equal(1, varbase.fasegioco);
 		Assert.DoesNotContain("texture freccia", Schermo());
 		scena.Tap(240, 40);
+		scena.Escape();
+		Assert.Equal(1, varbase.fasegioco);
+		scena.Tap(240, 40);
 		scena.Tap(240, 205);
 		Assert.Equal(5, varbase.QHelpizzati[1]);
 		Assert.Equal("5", Riga("H", 2));
