@@ -65,11 +65,11 @@ public abstract class Partita : IDisposable
 		return new Vector2(p.x1 + dx / 2, p.y1 + alto + dy / 2);
 	}
 
-	/// <summary>Drags a block by whole cells: 1 right, 2 up the grid (down the screen), 3 left, 4 down the grid.</summary>
-	protected void Trascina(int indice, int direzione, int celle = 1)
+	/// <summary>Drags a block by one cell: 1 right, 2 up the grid (down the screen), 3 left, 4 down the grid.</summary>
+	protected void Trascina(int indice, int direzione)
 	{
 		Vector2 da = Cella(indice);
-		float passo = celle * (direzione == 1 || direzione == 3 ? varbase.myquadro.dimerpedx : varbase.myquadro.dimerpedy);
+		float passo = (direzione == 1 || direzione == 3 ? varbase.myquadro.dimerpedx : varbase.myquadro.dimerpedy);
 		float x = direzione == 1 ? passo : direzione == 3 ? -passo : 0;
 		float y = direzione == 4 ? passo : direzione == 2 ? -passo : 0;
 		scena.Drag(da.x, da.y, da.x + x, da.y + y);
@@ -95,6 +95,17 @@ public abstract class Partita : IDisposable
 	{
 		Vector2 c = Cella(indice);
 		scena.Tap(c.x, c.y);
+	}
+
+	/// <summary>Releases the block that the guided mode expects, move after move.</summary>
+	protected void SeguiLaFreccia(int mosse)
+	{
+		for (int k = 0; k < mosse; k++) Tocca(soluzioni.indped[varbase.mossahelp]);
+	}
+
+	protected string Riga(string file, int riga)
+	{
+		return File.ReadAllLines(Path.Combine(salvataggi, file))[riga];
 	}
 
 	public void Dispose()

@@ -28,11 +28,6 @@ public class ProveGioco : Partita
 		scena.Tap(240, 390);
 	}
 
-	private void SeguiLaFreccia(int mosse)
-	{
-		for (int k = 0; k < mosse; k++) Tocca(soluzioni.indped[varbase.mossahelp]);
-	}
-
 	[Fact]
 	public void IlTutorialGuidaOgniMossaEPoiNonTorna()
 	{
@@ -46,7 +41,7 @@ public class ProveGioco : Partita
 		Assert.Contains("texture freccia [arrow" + soluzioni.dir[0] + "]", Schermo());
 		SeguiLaFreccia(soluzioni.nummosse);
 		Assert.True(varbase.risolto);
-		Assert.Equal("1", File.ReadAllLines(Path.Combine(salvataggi, "S0.txt"))[0]);
+		Assert.Equal("1", Riga("S0.txt", 0));
 		Avvia();
 		scena.Tap(240, 390);
 		Assert.Equal(1, varbase.fasegioco);
@@ -107,7 +102,7 @@ public class ProveGioco : Partita
 		Assert.Equal("424", Testo(varbase.myvarbase.varobjtxtpuntivinti));
 		Assert.Equal("424", Testo("txtpotcoppe"));
 		Assert.Equal(new[] { "424", "0", "2" }, File.ReadAllLines(Path.Combine(salvataggi, "basic")));
-		Assert.Equal("1", File.ReadAllLines(Path.Combine(salvataggi, "A"))[0]);
+		Assert.Equal("1", Riga("A", 0));
 		string schermo = Schermo();
 		Assert.Contains("texture bravo_panel", schermo);
 		Assert.Contains("texture barra_solved", schermo);

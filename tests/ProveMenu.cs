@@ -48,7 +48,7 @@ public class ProveMenu : Partita
 	{
 		Avvia();
 		scena.Tap(240, 390);
-		for (int k = 0; k < soluzioni.nummosse; k++) Tocca(soluzioni.indped[varbase.mossahelp]);
+		SeguiLaFreccia(soluzioni.nummosse);
 		scena.Escape();
 		scena.Tap(240, 308);
 		Assert.Contains("text numero0 '1'", Schermo());
@@ -63,7 +63,7 @@ public class ProveMenu : Partita
 		scena.Tap(36, 30);
 		Assert.Contains("texture bottone_soundoff", Schermo());
 		Assert.DoesNotContain("texture bottone_soundon", Schermo());
-		Assert.Equal("2", File.ReadAllText(Path.Combine(salvataggi, "Sn")).Trim());
+		Assert.Equal("2", Riga("Sn", 0));
 		int prima = uscita.ToString().Length;
 		Trascina(3, 2);
 		Trascina(3, 4);
@@ -74,7 +74,7 @@ public class ProveMenu : Partita
 		Assert.Contains("texture bottone_soundoff", Schermo());
 		scena.Tap(36, 30);
 		Assert.Contains("texture bottone_soundon", Schermo());
-		Assert.Equal("1", File.ReadAllText(Path.Combine(salvataggi, "Sn")).Trim());
+		Assert.Equal("1", Riga("Sn", 0));
 		prima = uscita.ToString().Length;
 		Risolvi();
 		Assert.Contains("sound: play applausi", uscita.ToString().Substring(prima));
@@ -134,7 +134,7 @@ public class ProveMenu : Partita
 		Assert.Equal("Eva", varbase.NomePlayer);
 		Assert.Equal("1", varbase.IdPlayer2);
 		Assert.False(varbase.myvarbase.botsoundon.activeSelf);
-		Assert.Equal("1", File.ReadAllLines(Path.Combine(salvataggi, "AN.txt"))[0]);
+		Assert.Equal("1", Riga("AN.txt", 0));
 	}
 
 	[Fact]

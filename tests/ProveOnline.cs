@@ -16,11 +16,6 @@ public class ProveOnline : Partita
 		return www.text;
 	}
 
-	private string Riga(string file, int riga)
-	{
-		return File.ReadAllLines(Path.Combine(salvataggi, file))[riga];
-	}
-
 	[Fact]
 	public void IRecordMostranoLaClassificaELaPropriaPosizione()
 	{
