@@ -56,7 +56,7 @@ public class mynikker : MonoBehaviour
 		localnickname = GUI.TextField(new Rect((float)(Screen.width / 8), (float)(Screen.height / 12), (float)(Screen.width / 2), (float)(Screen.height / 16)), localnickname, style);
 		if (GUI.Button(new Rect((float)(Screen.width / 4), (float)(Screen.height / 6), (float)(Screen.width / 4), (float)htxt), "OK", style))
 		{
-			StartCoroutine(varbase.SetNomePlayer(localnickname));
+			locmyvarbase.StartCoroutine(varbase.SetNomePlayer(localnickname));
 			locmysetter.primaattivazione();
 			StartCoroutine(locmysetter.upweb());
 			StartCoroutine(locmysetter.uprankweb());

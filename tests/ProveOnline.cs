@@ -56,10 +56,14 @@ public class ProveOnline : Partita
 		Assert.Contains("gui window 'Click On Your Nick Name'", Schermo());
 		Motore.testoDigitato = "Zoe";
 		scena.Tap(240, 447);
-		Assert.Equal("Zoe", Riga("infoP", 0));
-		Assert.StartsWith("Zoe\t", Chiedi("TopScore.php"));
 		Assert.False(varbase.myvarbase.mynickers.activeSelf);
-		Assert.Equal(0, varbase.fasegioco);
+		scena.Fotogrammi(3);
+		Assert.Equal("Zoe", Riga("infoP", 0));
+		Assert.Equal("1", Riga("infoP", 1));
+		Assert.Equal("1", varbase.IdPlayer2);
+		Assert.Equal(3, varbase.fasegioco);
+		Assert.Contains("text nome10 'Zoe'", Schermo());
+		Assert.Equal("Zoe\t0\t0\n", Chiedi("TopScore.php"));
 	}
 
 	[Fact]
