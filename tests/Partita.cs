@@ -40,6 +40,12 @@ public abstract class Partita : IDisposable
 		scena.Fotogrammi(1);
 	}
 
+	protected void AvviaConTutorialFatto()
+	{
+		Salva("S0.txt", 1);
+		Avvia();
+	}
+
 	protected void Salva(string file, params object[] righe)
 	{
 		Directory.CreateDirectory(salvataggi);

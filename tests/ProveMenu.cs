@@ -5,12 +5,6 @@ using Xunit;
 
 public class ProveMenu : Partita
 {
-	private void AvviaConTutorialFatto()
-	{
-		Salva("S0.txt", 1);
-		Avvia();
-	}
-
 	[Fact]
 	public void LaListaDeiLivelliMostraScorreEGiocaUnLivello()
 	{

@@ -70,8 +70,7 @@ public class ProveOnline : Partita
 	public void DopoUnaVittoriaIlPunteggioVieneInviatoEIlNuovoIdSalvato()
 	{
 		using ServerClassifica server = new ServerClassifica(portaProxy);
-		Salva("S0.txt", 1);
-		Avvia();
+		AvviaConTutorialFatto();
 		scena.Tap(240, 390);
 		Risolvi();
 		Assert.Equal("1", varbase.IdPlayer2);
@@ -83,8 +82,7 @@ public class ProveOnline : Partita
 	public void LaPaginaDiAiutoDaSuggerimentiConVideoEShare()
 	{
 		using ServerClassifica server = new ServerClassifica(portaProxy);
-		Salva("S0.txt", 1);
-		Avvia();
+		AvviaConTutorialFatto();
 		scena.Tap(240, 390);
 		scena.Tap(240, 40);
 		Assert.Equal(6, varbase.fasegioco);

@@ -12,8 +12,7 @@ public class ProveRegole : Partita
 	[Fact]
 	public void OgniSoluzioneERispettaLeRegoleERisolveIlLivello()
 	{
-		Salva("S0.txt", 1);
-		Avvia();
+		AvviaConTutorialFatto();
 		List<string> errori = new List<string>();
 		for (int livello = 0; livello < varbase.totaleLivelli; livello++)
 		{
