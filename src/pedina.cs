@@ -185,7 +185,7 @@ public class pedina : MonoBehaviour {
 				texture=(Texture2D)Resources.Load("p3_1_dg");
 				break;
 			default:
-				Resources.Load("p1_1g");
+				texture=(Texture2D)Resources.Load("p1_1g");
 				break;
 			}
 		}else{
