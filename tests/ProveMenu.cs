@@ -29,6 +29,11 @@ public class ProveMenu : Partita
 		Assert.Equal(2, varbase.livello);
 		scena.Tap(240, 140);
 		Assert.Equal(5, varbase.fasegioco);
+		scena.Drag(450, 380, 450, 300);
+		scena.Tap(240, 658);
+		Assert.Equal(1, varbase.livello);
+		Assert.Contains("text txtpotcoppe '0'", Schermo());
+		scena.Tap(240, 140);
 		scena.Tap(430, 30);
 		Assert.Equal(1, varbase.fasegioco);
 		scena.Escape();
