@@ -339,7 +339,7 @@ public class varbase : MonoBehaviour
 				// Every other phase goes to the menu, except puzzles (5) opened from play, which
 				// goes back to play.
 				System.Int32 fase = varbase.fasegioco;
-				if ((fase == 0 ? 1 : 0) != 0)
+				if (fase == 0)
 				{
 					if (this.intestexit)
 					{
@@ -354,25 +354,25 @@ public class varbase : MonoBehaviour
 						varbase.startExit();
 					}
 				}
-				else if ((fase == 1 ? 1 : 0) != 0)
+				else if (fase == 1)
 				{
 					varbase.startmenu();
 				}
-				else if ((fase == 2 ? 1 : 0) != 0)
+				else if (fase == 2)
 				{
 					varbase.startmenu();
 				}
-				else if ((fase == 3 ? 1 : 0) != 0)
+				else if (fase == 3)
 				{
 					varbase.startmenu();
 				}
-				else if ((fase == 4 ? 1 : 0) != 0)
+				else if (fase == 4)
 				{
 					varbase.startmenu();
 				}
-				else if ((fase == 5 ? 1 : 0) != 0)
+				else if (fase == 5)
 				{
-					if ((varbase.provenienzaPuzzle == 0 ? 1 : 0) != 0)
+					if (varbase.provenienzaPuzzle == 0)
 					{
 						varbase.startmenu();
 					}
@@ -381,14 +381,14 @@ public class varbase : MonoBehaviour
 						varbase.startPlay();
 					}
 				}
-				else if ((fase == 6 ? 1 : 0) != 0)
+				else if (fase == 6)
 				{
 					if (this.botbackhelpme.activeSelf)
 					{
 						varbase.startPlay();
 					}
 				}
-				else if ((fase == 10 ? 1 : 0) != 0)
+				else if (fase == 10)
 				{
 					varbase.startmenu();
 				}
@@ -509,39 +509,39 @@ public class varbase : MonoBehaviour
 		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Manda analytics ", cod));
 		if (((!this.intestanalytics && varbase.connesso) && varbase.myvarbase.googleAnalytics))
 		{
-			if ((cod == 1 ? 1 : 0) != 0)
+			if (cod == 1)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Risolto", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 2 ? 1 : 0) != 0)
+			else if (cod == 2)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Restart", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 3 ? 1 : 0) != 0)
+			else if (cod == 3)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("InPlay", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 4 ? 1 : 0) != 0)
+			else if (cod == 4)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Fb Share", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 5 ? 1 : 0) != 0)
+			else if (cod == 5)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("AdvVideo", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 6 ? 1 : 0) != 0)
+			else if (cod == 6)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Helpme", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 7 ? 1 : 0) != 0)
+			else if (cod == 7)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Puzzle", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 8 ? 1 : 0) != 0)
+			else if (cod == 8)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Records", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
-			else if ((cod == 9 ? 1 : 0) != 0)
+			else if (cod == 9)
 			{
 				varbase.myvarbase.googleAnalytics.LogEvent("Rateme", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
 			}
@@ -682,7 +682,7 @@ public class varbase : MonoBehaviour
 	{
 		varbase.fasegioco = 1;
 		varbase.myvarbase.audio.Stop();
-		if ((varbase.fattoquadro0 == 0 ? 1 : 0) != 0)
+		if (varbase.fattoquadro0 == 0)
 		{
 			varbase.startPlay0();
 		}
@@ -708,7 +708,7 @@ public class varbase : MonoBehaviour
 			varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 			varbase.myquadro.SetUpQuadro(varbase.livello);
 			// Levels with purchased help restart in help mode with the arrow shown.
-			if ((varbase.QHelpizzati[varbase.livello] > 0 ? 1 : 0) != 0)
+			if (varbase.QHelpizzati[varbase.livello] > 0)
 			{
 				varbase.statohelpme = 2;
 				varbase.Restartgame();
@@ -901,287 +901,287 @@ public class varbase : MonoBehaviour
 	public static System.Int32 GiveMosse(System.Int32 numpan)
 	{
 		System.Int32 mosse = 0;
-		if ((numpan == 0 ? 1 : 0) != 0)
+		if (numpan == 0)
 		{
 			mosse = 6;
 		}
-		else if ((numpan == 1 ? 1 : 0) != 0)
+		else if (numpan == 1)
 		{
 			mosse = 6;
 		}
-		else if ((numpan == 2 ? 1 : 0) != 0)
+		else if (numpan == 2)
 		{
 			mosse = 7;
 		}
-		else if ((numpan == 3 ? 1 : 0) != 0)
+		else if (numpan == 3)
 		{
 			mosse = 8;
 		}
-		else if ((numpan == 4 ? 1 : 0) != 0)
+		else if (numpan == 4)
 		{
 			mosse = 9;
 		}
-		else if ((numpan == 5 ? 1 : 0) != 0)
+		else if (numpan == 5)
 		{
 			mosse = 9;
 		}
-		else if ((numpan == 6 ? 1 : 0) != 0)
+		else if (numpan == 6)
 		{
 			mosse = 9;
 		}
-		else if ((numpan == 7 ? 1 : 0) != 0)
+		else if (numpan == 7)
 		{
 			mosse = 10;
 		}
-		else if ((numpan == 8 ? 1 : 0) != 0)
+		else if (numpan == 8)
 		{
 			mosse = 11;
 		}
-		else if ((numpan == 9 ? 1 : 0) != 0)
+		else if (numpan == 9)
 		{
 			mosse = 12;
 		}
-		else if ((numpan == 10 ? 1 : 0) != 0)
+		else if (numpan == 10)
 		{
 			mosse = 14;
 		}
-		else if ((numpan == 11 ? 1 : 0) != 0)
+		else if (numpan == 11)
 		{
 			mosse = 14;
 		}
-		else if ((numpan == 12 ? 1 : 0) != 0)
+		else if (numpan == 12)
 		{
 			mosse = 14;
 		}
-		else if ((numpan == 13 ? 1 : 0) != 0)
+		else if (numpan == 13)
 		{
 			mosse = 14;
 		}
-		else if ((numpan == 14 ? 1 : 0) != 0)
+		else if (numpan == 14)
 		{
 			mosse = 15;
 		}
-		else if ((numpan == 15 ? 1 : 0) != 0)
+		else if (numpan == 15)
 		{
 			mosse = 15;
 		}
-		else if ((numpan == 16 ? 1 : 0) != 0)
+		else if (numpan == 16)
 		{
 			mosse = 16;
 		}
-		else if ((numpan == 17 ? 1 : 0) != 0)
+		else if (numpan == 17)
 		{
 			mosse = 17;
 		}
-		else if ((numpan == 18 ? 1 : 0) != 0)
+		else if (numpan == 18)
 		{
 			mosse = 18;
 		}
-		else if ((numpan == 19 ? 1 : 0) != 0)
+		else if (numpan == 19)
 		{
 			mosse = 20;
 		}
-		else if ((numpan == 20 ? 1 : 0) != 0)
+		else if (numpan == 20)
 		{
 			mosse = 23;
 		}
-		else if ((numpan == 21 ? 1 : 0) != 0)
+		else if (numpan == 21)
 		{
 			mosse = 26;
 		}
-		else if ((numpan == 22 ? 1 : 0) != 0)
+		else if (numpan == 22)
 		{
 			mosse = 22;
 		}
-		else if ((numpan == 23 ? 1 : 0) != 0)
+		else if (numpan == 23)
 		{
 			mosse = 28;
 		}
-		else if ((numpan == 24 ? 1 : 0) != 0)
+		else if (numpan == 24)
 		{
 			mosse = 29;
 		}
-		else if ((numpan == 25 ? 1 : 0) != 0)
+		else if (numpan == 25)
 		{
 			mosse = 28;
 		}
-		else if ((numpan == 26 ? 1 : 0) != 0)
+		else if (numpan == 26)
 		{
 			mosse = 32;
 		}
-		else if ((numpan == 27 ? 1 : 0) != 0)
+		else if (numpan == 27)
 		{
 			mosse = 30;
 		}
-		else if ((numpan == 28 ? 1 : 0) != 0)
+		else if (numpan == 28)
 		{
 			mosse = 36;
 		}
-		else if ((numpan == 29 ? 1 : 0) != 0)
+		else if (numpan == 29)
 		{
 			mosse = 27;
 		}
-		else if ((numpan == 30 ? 1 : 0) != 0)
+		else if (numpan == 30)
 		{
 			mosse = 37;
 		}
-		else if ((numpan == 31 ? 1 : 0) != 0)
+		else if (numpan == 31)
 		{
 			mosse = 33;
 		}
-		else if ((numpan == 32 ? 1 : 0) != 0)
+		else if (numpan == 32)
 		{
 			mosse = 39;
 		}
-		else if ((numpan == 33 ? 1 : 0) != 0)
+		else if (numpan == 33)
 		{
 			mosse = 39;
 		}
-		else if ((numpan == 34 ? 1 : 0) != 0)
+		else if (numpan == 34)
 		{
 			mosse = 38;
 		}
-		else if ((numpan == 35 ? 1 : 0) != 0)
+		else if (numpan == 35)
 		{
 			mosse = 41;
 		}
-		else if ((numpan == 36 ? 1 : 0) != 0)
+		else if (numpan == 36)
 		{
 			mosse = 27;
 		}
-		else if ((numpan == 37 ? 1 : 0) != 0)
+		else if (numpan == 37)
 		{
 			mosse = 42;
 		}
-		else if ((numpan == 38 ? 1 : 0) != 0)
+		else if (numpan == 38)
 		{
 			mosse = 39;
 		}
-		else if ((numpan == 39 ? 1 : 0) != 0)
+		else if (numpan == 39)
 		{
 			mosse = 44;
 		}
-		else if ((numpan == 40 ? 1 : 0) != 0)
+		else if (numpan == 40)
 		{
 			mosse = 44;
 		}
-		else if ((numpan == 41 ? 1 : 0) != 0)
+		else if (numpan == 41)
 		{
 			mosse = 45;
 		}
-		else if ((numpan == 42 ? 1 : 0) != 0)
+		else if (numpan == 42)
 		{
 			mosse = 49;
 		}
-		else if ((numpan == 43 ? 1 : 0) != 0)
+		else if (numpan == 43)
 		{
 			mosse = 49;
 		}
-		else if ((numpan == 44 ? 1 : 0) != 0)
+		else if (numpan == 44)
 		{
 			mosse = 50;
 		}
-		else if ((numpan == 45 ? 1 : 0) != 0)
+		else if (numpan == 45)
 		{
 			mosse = 51;
 		}
-		else if ((numpan == 46 ? 1 : 0) != 0)
+		else if (numpan == 46)
 		{
 			mosse = 45;
 		}
-		else if ((numpan == 47 ? 1 : 0) != 0)
+		else if (numpan == 47)
 		{
 			mosse = 51;
 		}
-		else if ((numpan == 48 ? 1 : 0) != 0)
+		else if (numpan == 48)
 		{
 			mosse = 52;
 		}
-		else if ((numpan == 49 ? 1 : 0) != 0)
+		else if (numpan == 49)
 		{
 			mosse = 26;
 		}
-		else if ((numpan == 50 ? 1 : 0) != 0)
+		else if (numpan == 50)
 		{
 			mosse = 55;
 		}
-		else if ((numpan == 51 ? 1 : 0) != 0)
+		else if (numpan == 51)
 		{
 			mosse = 56;
 		}
-		else if ((numpan == 52 ? 1 : 0) != 0)
+		else if (numpan == 52)
 		{
 			mosse = 56;
 		}
-		else if ((numpan == 53 ? 1 : 0) != 0)
+		else if (numpan == 53)
 		{
 			mosse = 59;
 		}
-		else if ((numpan == 54 ? 1 : 0) != 0)
+		else if (numpan == 54)
 		{
 			mosse = 59;
 		}
-		else if ((numpan == 55 ? 1 : 0) != 0)
+		else if (numpan == 55)
 		{
 			mosse = 59;
 		}
-		else if ((numpan == 56 ? 1 : 0) != 0)
+		else if (numpan == 56)
 		{
 			mosse = 62;
 		}
-		else if ((numpan == 57 ? 1 : 0) != 0)
+		else if (numpan == 57)
 		{
 			mosse = 60;
 		}
-		else if ((numpan == 58 ? 1 : 0) != 0)
+		else if (numpan == 58)
 		{
 			mosse = 47;
 		}
-		else if ((numpan == 59 ? 1 : 0) != 0)
+		else if (numpan == 59)
 		{
 			mosse = 47;
 		}
-		else if ((numpan == 60 ? 1 : 0) != 0)
+		else if (numpan == 60)
 		{
 			mosse = 68;
 		}
-		else if ((numpan == 61 ? 1 : 0) != 0)
+		else if (numpan == 61)
 		{
 			mosse = 46;
 		}
-		else if ((numpan == 62 ? 1 : 0) != 0)
+		else if (numpan == 62)
 		{
 			mosse = 72;
 		}
-		else if ((numpan == 63 ? 1 : 0) != 0)
+		else if (numpan == 63)
 		{
 			mosse = 80;
 		}
-		else if ((numpan == 64 ? 1 : 0) != 0)
+		else if (numpan == 64)
 		{
 			mosse = 80;
 		}
-		else if ((numpan == 65 ? 1 : 0) != 0)
+		else if (numpan == 65)
 		{
 			mosse = 89;
 		}
-		else if ((numpan == 66 ? 1 : 0) != 0)
+		else if (numpan == 66)
 		{
 			mosse = 94;
 		}
-		else if ((numpan == 67 ? 1 : 0) != 0)
+		else if (numpan == 67)
 		{
 			mosse = 94;
 		}
-		else if ((numpan == 68 ? 1 : 0) != 0)
+		else if (numpan == 68)
 		{
 			mosse = 97;
 		}
-		else if ((numpan == 69 ? 1 : 0) != 0)
+		else if (numpan == 69)
 		{
 			mosse = 114;
 		}
-		else if ((numpan == 70 ? 1 : 0) != 0)
+		else if (numpan == 70)
 		{
 			mosse = 119;
 		}
@@ -1207,86 +1207,86 @@ public class varbase : MonoBehaviour
 		System.Int32 contate = 0;
 		System.Int32 i;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		if ((sel == null ? 1 : 0) != 0)
+		if (sel == null)
 		{
 			UnityEngine.MonoBehaviour.print("Test nullo");
 		}
 		System.Int32 tipo = sel.tipo;
 		// Types one row high (1, 2, 5) need a single empty cell to the left. Two-row types need
 		// both left cells, and the cell offsets differ per shape.
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 2 ? 1 : 0) != 0 || (tipo == 5 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if (((tipo == 3 ? 1 : 0) != 0 || (tipo == 4 ? 1 : 0) != 0 || (tipo == 7 ? 1 : 0) != 0 || (tipo == 8 ? 1 : 0) != 0))
+		else if (tipo == 3 || tipo == 4 || tipo == 7 || tipo == 8)
 		{
 			contate = 0;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx - 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			contate = 0;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 9 ? 1 : 0) != 0)
+		else if (tipo == 9)
 		{
 			contate = 0;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -1306,7 +1306,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 2 ? 1 : 0) != 0 || (tipo == 5 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1314,15 +1314,15 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 2)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -1338,7 +1338,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 2 ? 1 : 0) != 0 || (tipo == 5 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1346,19 +1346,19 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 1)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 2)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx - 3)))
 				{
 					contate++;
 				}
-				if ((contate == 3 ? 1 : 0) != 0)
+				if (contate == 3)
 				{
 					libera = true;
 				}
@@ -1374,21 +1374,21 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1396,22 +1396,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if (((tipo == 4 ? 1 : 0) != 0 || (tipo == 9 ? 1 : 0) != 0))
+		else if (tipo == 4 || tipo == 9)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1419,22 +1419,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1442,73 +1442,50 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 7 ? 1 : 0) != 0)
-		{
-			System.Int32 contate = 0;
-			System.Int32 i;
-			i = 0;
-			while ((i != varbase.numvuote))
-			{
-				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
-				{
-					contate++;
-				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
-				{
-					contate++;
-				}
-				if ((contate == 2 ? 1 : 0) != 0)
-				{
-					libera = true;
-				}
-				i++;
-			}
-		}
-		else if ((tipo == 8 ? 1 : 0) != 0)
+		else if (tipo == 7)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1516,15 +1493,38 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
+				{
+					libera = true;
+				}
+				i++;
+			}
+		}
+		else if (tipo == 8)
+		{
+			System.Int32 contate = 0;
+			System.Int32 i;
+			i = 0;
+			while ((i != varbase.numvuote))
+			{
+				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1)))
+				{
+					contate++;
+				}
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 2)))
+				{
+					contate++;
+				}
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -1540,7 +1540,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1548,22 +1548,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
 				i++;
 			}
-			if ((contate == 2 ? 1 : 0) != 0)
+			if (contate == 2)
 			{
 				libera = true;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1571,22 +1571,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3)))
 				{
 					contate++;
 				}
 				i++;
 			}
-			if ((contate == 2 ? 1 : 0) != 0)
+			if (contate == 2)
 			{
 				libera = true;
 			}
 		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1594,17 +1594,17 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 4))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 4)))
 				{
 					contate++;
 				}
 				i++;
 			}
-			if ((contate == 2 ? 1 : 0) != 0)
+			if (contate == 2)
 			{
 				libera = true;
 			}
@@ -1618,7 +1618,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1626,26 +1626,26 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 1)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3)))
 				{
 					contate++;
 				}
 				i++;
 			}
-			if ((contate == 3 ? 1 : 0) != 0)
+			if (contate == 3)
 			{
 				libera = true;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1653,26 +1653,26 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 2)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 4))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 4)))
 				{
 					contate++;
 				}
 				i++;
 			}
-			if ((contate == 3 ? 1 : 0) != 0)
+			if (contate == 3)
 			{
 				libera = true;
 			}
 		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1680,21 +1680,21 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 3)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 4))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 4)))
 				{
 					contate++;
 				}
-				if ((((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 5))) ? 1 : 0) != 0)
+				if ((sel.posy == vuota.posy) && (vuota.posx == (sel.posx + 5)))
 				{
 					contate++;
 				}
 				i++;
 			}
-			if ((contate == 3 ? 1 : 0) != 0)
+			if (contate == 3)
 			{
 				libera = true;
 			}
@@ -1708,21 +1708,21 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 3 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 3)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1730,22 +1730,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if (((tipo == 4 ? 1 : 0) != 0 || (tipo == 7 ? 1 : 0) != 0 || (tipo == 9 ? 1 : 0) != 0))
+		else if (tipo == 4 || tipo == 7 || tipo == 9)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1753,22 +1753,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1776,26 +1776,26 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((contate == 3 ? 1 : 0) != 0)
+				if (contate == 3)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1803,22 +1803,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy - 2)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 8 ? 1 : 0) != 0)
+		else if (tipo == 8)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1826,15 +1826,15 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -1854,7 +1854,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 3 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 3)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1862,15 +1862,15 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 2)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -1886,7 +1886,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 3 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 3)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1894,19 +1894,19 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 3))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 3)))
 				{
 					contate++;
 				}
-				if ((contate == 3 ? 1 : 0) != 0)
+				if (contate == 3)
 				{
 					libera = true;
 				}
@@ -1922,21 +1922,21 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -1944,59 +1944,36 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if (((tipo == 4 ? 1 : 0) != 0 || (tipo == 8 ? 1 : 0) != 0))
-		{
-			System.Int32 contate = 0;
-			System.Int32 i;
-			i = 0;
-			while ((i != varbase.numvuote))
-			{
-				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
-				{
-					contate++;
-				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
-				{
-					contate++;
-				}
-				if ((contate == 2 ? 1 : 0) != 0)
-				{
-					libera = true;
-				}
-				i++;
-			}
-		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 4 || tipo == 8)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2004,26 +1981,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
-				{
-					contate++;
-				}
-				if ((contate == 3 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2031,22 +2004,26 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1)))
+				{
+					contate++;
+				}
+				if (contate == 3)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 7 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2054,22 +2031,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 9 ? 1 : 0) != 0)
+		else if (tipo == 7)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2077,15 +2054,38 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
+				{
+					libera = true;
+				}
+				i++;
+			}
+		}
+		else if (tipo == 9)
+		{
+			System.Int32 contate = 0;
+			System.Int32 i;
+			i = 0;
+			while ((i != varbase.numvuote))
+			{
+				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
+				{
+					contate++;
+				}
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 2)))
+				{
+					contate++;
+				}
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -2101,7 +2101,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2109,22 +2109,22 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2132,15 +2132,15 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 3))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 3)))
 				{
 					contate++;
 				}
-				if ((contate == 2 ? 1 : 0) != 0)
+				if (contate == 2)
 				{
 					libera = true;
 				}
@@ -2156,7 +2156,7 @@ public class varbase : MonoBehaviour
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2164,26 +2164,26 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 3))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 3)))
 				{
 					contate++;
 				}
-				if ((contate == 3 ? 1 : 0) != 0)
+				if (contate == 3)
 				{
 					libera = true;
 				}
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 contate = 0;
 			System.Int32 i;
@@ -2191,19 +2191,19 @@ public class varbase : MonoBehaviour
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 2)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 3))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 3)))
 				{
 					contate++;
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 4))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 4)))
 				{
 					contate++;
 				}
-				if ((contate == 3 ? 1 : 0) != 0)
+				if (contate == 3)
 				{
 					libera = true;
 				}
@@ -2228,14 +2228,14 @@ public class varbase : MonoBehaviour
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
@@ -2243,14 +2243,14 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
@@ -2258,19 +2258,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
@@ -2278,19 +2278,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 4 ? 1 : 0) != 0)
+		else if (tipo == 4)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
@@ -2298,14 +2298,14 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 3);
 					vuota.riposiziona();
@@ -2313,19 +2313,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy - 1)))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
@@ -2333,19 +2333,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 7 ? 1 : 0) != 0)
+		else if (tipo == 7)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
@@ -2353,19 +2353,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 8 ? 1 : 0) != 0)
+		else if (tipo == 8)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
@@ -2373,19 +2373,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 9 ? 1 : 0) != 0)
+		else if (tipo == 9)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx - 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx + 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == sel.posx) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx + 1);
 					vuota.riposiziona();
@@ -2410,14 +2410,14 @@ public class varbase : MonoBehaviour
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
@@ -2425,14 +2425,14 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
@@ -2440,19 +2440,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
@@ -2460,19 +2460,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 4 ? 1 : 0) != 0)
+		else if (tipo == 4)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
@@ -2480,14 +2480,14 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 3)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 3)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 3);
 					vuota.riposiziona();
@@ -2495,19 +2495,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy - 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy - 1)))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
@@ -2515,19 +2515,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 7 ? 1 : 0) != 0)
+		else if (tipo == 7)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
@@ -2535,19 +2535,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 8 ? 1 : 0) != 0)
+		else if (tipo == 8)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 1)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
@@ -2555,19 +2555,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 9 ? 1 : 0) != 0)
+		else if (tipo == 9)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy)) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == sel.posy))
 				{
 					vuota.posx = (vuota.posx - 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1))) ? 1 : 0) != 0)
+				if ((vuota.posx == (sel.posx + 2)) && (vuota.posy == (sel.posy + 1)))
 				{
 					vuota.posx = (vuota.posx - 1);
 					vuota.riposiziona();
@@ -2590,14 +2590,14 @@ public class varbase : MonoBehaviour
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
@@ -2605,19 +2605,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
@@ -2625,14 +2625,14 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy + 2);
 					vuota.riposiziona();
@@ -2640,64 +2640,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 4 ? 1 : 0) != 0)
+		else if (tipo == 4)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy + 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy + 2);
-					vuota.riposiziona();
-				}
-				i++;
-			}
-		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
-		{
-			System.Int32 i;
-			i = 0;
-			while ((i != varbase.numvuote))
-			{
-				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy + 1);
-					vuota.riposiziona();
-				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy + 1);
-					vuota.riposiziona();
-				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy + 1);
-					vuota.riposiziona();
-				}
-				i++;
-			}
-		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
-		{
-			System.Int32 i;
-			i = 0;
-			while ((i != varbase.numvuote))
-			{
-				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy + 1);
-					vuota.riposiziona();
-				}
-				if ((((vuota.posy == (sel.posy - 2)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy + 2);
 					vuota.riposiziona();
@@ -2705,19 +2660,24 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 7 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
 				{
-					vuota.posy = (vuota.posy + 2);
+					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1)))
+				{
+					vuota.posy = (vuota.posy + 1);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 2)))
 				{
 					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
@@ -2725,19 +2685,39 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 8 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
+				{
+					vuota.posy = (vuota.posy + 1);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy - 2)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy + 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == sel.posy) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				i++;
+			}
+		}
+		else if (tipo == 7)
+		{
+			System.Int32 i;
+			i = 0;
+			while ((i != varbase.numvuote))
+			{
+				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
+				{
+					vuota.posy = (vuota.posy + 2);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
@@ -2745,19 +2725,39 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 9 ? 1 : 0) != 0)
+		else if (tipo == 8)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
+				{
+					vuota.posy = (vuota.posy + 2);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == sel.posy) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy + 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				i++;
+			}
+		}
+		else if (tipo == 9)
+		{
+			System.Int32 i;
+			i = 0;
+			while ((i != varbase.numvuote))
+			{
+				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == sel.posx))
+				{
+					vuota.posy = (vuota.posy + 1);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy - 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy + 2);
 					vuota.riposiziona();
@@ -2780,14 +2780,14 @@ public class varbase : MonoBehaviour
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		System.Int32 tipo = sel.tipo;
-		if ((tipo == 1 ? 1 : 0) != 0)
+		if (tipo == 1)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
@@ -2795,19 +2795,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 2 ? 1 : 0) != 0)
+		else if (tipo == 2)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
@@ -2815,14 +2815,14 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 3 ? 1 : 0) != 0)
+		else if (tipo == 3)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy - 2);
 					vuota.riposiziona();
@@ -2830,64 +2830,19 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 4 ? 1 : 0) != 0)
+		else if (tipo == 4)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == sel.posx))
 				{
 					vuota.posy = (vuota.posy - 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy - 2);
-					vuota.riposiziona();
-				}
-				i++;
-			}
-		}
-		else if ((tipo == 5 ? 1 : 0) != 0)
-		{
-			System.Int32 i;
-			i = 0;
-			while ((i != varbase.numvuote))
-			{
-				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy - 1);
-					vuota.riposiziona();
-				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy - 1);
-					vuota.riposiziona();
-				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 2))) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy - 1);
-					vuota.riposiziona();
-				}
-				i++;
-			}
-		}
-		else if ((tipo == 6 ? 1 : 0) != 0)
-		{
-			System.Int32 i;
-			i = 0;
-			while ((i != varbase.numvuote))
-			{
-				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
-				{
-					vuota.posy = (vuota.posy - 1);
-					vuota.riposiziona();
-				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy - 2);
 					vuota.riposiziona();
@@ -2895,19 +2850,24 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 7 ? 1 : 0) != 0)
+		else if (tipo == 5)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == sel.posx)) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx))
 				{
-					vuota.posy = (vuota.posy - 2);
+					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1)))
+				{
+					vuota.posy = (vuota.posy - 1);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 2)))
 				{
 					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
@@ -2915,19 +2875,39 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 8 ? 1 : 0) != 0)
+		else if (tipo == 6)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 0))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == sel.posx))
+				{
+					vuota.posy = (vuota.posy - 1);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy - 2);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				i++;
+			}
+		}
+		else if (tipo == 7)
+		{
+			System.Int32 i;
+			i = 0;
+			while ((i != varbase.numvuote))
+			{
+				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == sel.posx))
+				{
+					vuota.posy = (vuota.posy - 2);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
@@ -2935,19 +2915,39 @@ public class varbase : MonoBehaviour
 				i++;
 			}
 		}
-		else if ((tipo == 9 ? 1 : 0) != 0)
+		else if (tipo == 8)
 		{
 			System.Int32 i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
 				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
-				if ((((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 0))) ? 1 : 0) != 0)
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 0)))
+				{
+					vuota.posy = (vuota.posy - 2);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy - 1);
 					vuota.riposiziona();
 				}
-				if ((((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 1))) ? 1 : 0) != 0)
+				i++;
+			}
+		}
+		else if (tipo == 9)
+		{
+			System.Int32 i;
+			i = 0;
+			while ((i != varbase.numvuote))
+			{
+				pedina vuota = ((pedina)varbase.myvarbase.posV[i].GetComponent(typeof(pedina)));
+				if ((vuota.posy == (sel.posy + 1)) && (vuota.posx == (sel.posx + 0)))
+				{
+					vuota.posy = (vuota.posy - 1);
+					vuota.riposiziona();
+				}
+				if ((vuota.posy == (sel.posy + 2)) && (vuota.posx == (sel.posx + 1)))
 				{
 					vuota.posy = (vuota.posy - 2);
 					vuota.riposiziona();
@@ -2984,11 +2984,11 @@ public class varbase : MonoBehaviour
 		bool risoltoora = false;
 		pedina vincente = ((pedina)varbase.myvarbase.pedine[varbase.pedwinner].GetComponent(typeof(pedina)));
 		System.Int32 posy = vincente.posy;
-		if ((vincente.tipo == 6 ? 1 : 0) != 0)
+		if (vincente.tipo == 6)
 		{
 			posy--;
 		}
-		if ((((vincente.posx == 0) && (posy == (varbase.posywinner - 1))) ? 1 : 0) != 0)
+		if ((vincente.posx == 0) && (posy == (varbase.posywinner - 1)))
 		{
 			risoltoora = true;
 			varbase.myvarbase.impostarisolto();
@@ -3022,7 +3022,7 @@ public class varbase : MonoBehaviour
 			}
 			i++;
 		}
-		if ((cambiata ? 1 : 0) != 0)
+		if (cambiata)
 		{
 			varbase.contamosse++;
 		}
@@ -3040,7 +3040,7 @@ public class varbase : MonoBehaviour
 	{
 		if (varbase.livello > 0)
 		{
-			if ((varbase.Qrisolti2[varbase.livello - 1] == 0 ? 1 : 0) != 0)
+			if (varbase.Qrisolti2[varbase.livello - 1] == 0)
 			{
 				varbase.maxcoppequadro = 400 + (varbase.livello * 40);
 				varbase.mincoppequadro = 200 + (varbase.livello * 10);
@@ -3087,7 +3087,7 @@ public class varbase : MonoBehaviour
 	
 	public virtual void impostarisolto()
 	{
-		if ((varbase.risolto ? 1 : 0) == 0)
+		if (!varbase.risolto)
 		{
 			varbase.myvarbase.mandaanalisi(1, 0);
 			UnityEngine.MonoBehaviour.print("imposta risolto e non era risolto");
@@ -3099,15 +3099,15 @@ public class varbase : MonoBehaviour
 			varbase.old_parambarramosse = varbase.parambarramosse();
 			varbase.old_parambarracoppe = varbase.parambarracoppe();
 			varbase.old_potenzialicoppe = varbase.potenzialicoppe();
-			if ((varbase.livello > 0 ? 1 : 0) != 0)
+			if (varbase.livello > 0)
 			{
 				varbase.Qptquadri[varbase.livello - 1] += varbase.potenzialicoppe();
-				if ((varbase.Qrisolti2[varbase.livello - 1] == 0 ? 1 : 0) != 0)
+				if (varbase.Qrisolti2[varbase.livello - 1] == 0)
 				{
 					varbase.Qminimi[varbase.livello - 1] = varbase.contamosse;
 					varbase.Qrisolti2[varbase.livello - 1] = 1;
 				}
-				else if ((varbase.contamosse < varbase.Qminimi[varbase.livello - 1] ? 1 : 0) != 0)
+				else if (varbase.contamosse < varbase.Qminimi[varbase.livello - 1])
 				{
 					varbase.Qminimi[varbase.livello - 1] = varbase.contamosse;
 				}
@@ -3121,7 +3121,7 @@ public class varbase : MonoBehaviour
 			varbase.aproalmeno10quadri();
 			varbase.varobjplay4but.SetActive(false);
 			this.mettipuntibravo();
-			if ((varbase.livello == varbase.totaleLivelli - 1 ? 1 : 0) != 0)
+			if (varbase.livello == varbase.totaleLivelli - 1)
 			{
 				varbase.varobjgreatimg.SetActive(true);
 			}
@@ -3140,7 +3140,7 @@ public class varbase : MonoBehaviour
 			// board for the leaderboard call and the next-level button. On the last level the
 			// clamp keeps the saved value at totaleLivelli-1.
 			varbase.livello++;
-			if ((varbase.livello >= varbase.totaleLivelli ? 1 : 0) != 0)
+			if (varbase.livello >= varbase.totaleLivelli)
 			{
 				varbase.livello = varbase.totaleLivelli - 1;
 			}
@@ -3177,15 +3177,15 @@ public class varbase : MonoBehaviour
 		System.Int32 dimx = 1;
 		pedina vincente = ((pedina)varbase.myvarbase.pedine[varbase.pedwinner].GetComponent(typeof(pedina)));
 		System.Int32 tipo = vincente.tipo;
-		if ((((tipo == 1 ? 1 : 0) != 0 || (tipo == 3 ? 1 : 0) != 0)))
+		if (tipo == 1 || tipo == 3)
 		{
 			dimx = 1;
 		}
-		else if (((((tipo == 2 ? 1 : 0) != 0 || (tipo == 4 ? 1 : 0) != 0 || (tipo == 6 ? 1 : 0) != 0 || (tipo == 7 ? 1 : 0) != 0 || (tipo == 8 ? 1 : 0) != 0 || (tipo == 9 ? 1 : 0) != 0)) ? 1 : 0) != 0)
+		else if (tipo == 2 || tipo == 4 || tipo == 6 || tipo == 7 || tipo == 8 || tipo == 9)
 		{
 			dimx = 2;
 		}
-		else if ((((tipo == 5 ? 1 : 0) != 0)))
+		else if (tipo == 5)
 		{
 			dimx = 3;
 		}
@@ -3198,11 +3198,11 @@ public class varbase : MonoBehaviour
 		System.Int32 dimy = 1;
 		pedina vincente = ((pedina)varbase.myvarbase.pedine[varbase.pedwinner].GetComponent(typeof(pedina)));
 		System.Int32 tipo = vincente.tipo;
-		if (((tipo == 1 ? 1 : 0) != 0 || (tipo == 2 ? 1 : 0) != 0 || (tipo == 5 ? 1 : 0) != 0))
+		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
 			dimy = 1;
 		}
-		else if (((((tipo == 3 ? 1 : 0) != 0 || (tipo == 4 ? 1 : 0) != 0 || (tipo == 6 ? 1 : 0) != 0 || (tipo == 7 ? 1 : 0) != 0 || (tipo == 8 ? 1 : 0) != 0 || (tipo == 9 ? 1 : 0) != 0)) ? 1 : 0) != 0)
+		else if (tipo == 3 || tipo == 4 || tipo == 6 || tipo == 7 || tipo == 8 || tipo == 9)
 		{
 			dimy = 2;
 		}
@@ -3217,7 +3217,7 @@ public class varbase : MonoBehaviour
 	public static System.Int32 maxcoppequadroFunc(System.Int32 qq)
 	{
 		System.Int32 coppe = 0;
-		if ((varbase.Qrisolti2[qq] == 0 ? 1 : 0) != 0)
+		if (varbase.Qrisolti2[qq] == 0)
 		{
 			coppe = 400 + ((qq + 1) * 40);
 		}
@@ -3235,7 +3235,7 @@ public class varbase : MonoBehaviour
 	public static string ptsolvedpotenziali(System.Int32 qq)
 	{
 		string testo = string.Empty;
-		if ((varbase.Qrisolti2[qq] == 0 ? 1 : 0) != 0)
+		if (varbase.Qrisolti2[qq] == 0)
 		{
 			testo = string.Empty;
 		}
@@ -3255,17 +3255,17 @@ public class varbase : MonoBehaviour
 	public static float parambarramosse()
 	{
 		float param = (float)0;
-		if ((varbase.livello > 0 ? 1 : 0) != 0)
+		if (varbase.livello > 0)
 		{
-			if ((varbase.Qrisolti2[varbase.livello - 1] == 0 ? 1 : 0) != 0)
+			if (varbase.Qrisolti2[varbase.livello - 1] == 0)
 			{
 				param = varbase.contamosse / ((varbase.numMinmosse * 6) * 1f);
 			}
-			else if ((varbase.Qminimi[varbase.livello - 1] > 0 ? 1 : 0) != 0)
+			else if (varbase.Qminimi[varbase.livello - 1] > 0)
 			{
 				param = varbase.contamosse / (varbase.Qminimi[varbase.livello - 1] * 1f);
 			}
-			if ((!(param <= 1f) ? 1 : 0) != 0)
+			if (!(param <= 1f))
 			{
 				param = 1f;
 			}
@@ -3277,7 +3277,7 @@ public class varbase : MonoBehaviour
 	public static float parambarracoppe()
 	{
 		float param = (float)0;
-		if ((varbase.maxcoppequadro > 0 ? 1 : 0) != 0)
+		if (varbase.maxcoppequadro > 0)
 		{
 			param = varbase.potenzialicoppe() / (varbase.maxcoppequadro * 1f);
 		}
@@ -3302,11 +3302,11 @@ public class varbase : MonoBehaviour
 		i = 0;
 		while ((i != varbase.totaleLivelli))
 		{
-			if ((varbase.Qrisolti2[i] == 0 ? 1 : 0) != 0)
+			if (varbase.Qrisolti2[i] == 0)
 			{
 				varbase.QUnLockquadri[i] = 1;
 				daaprire--;
-				if ((daaprire == 0 ? 1 : 0) != 0)
+				if (daaprire == 0)
 				{
 					return;
 				}
@@ -3376,7 +3376,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void ImpostaMyIndoLeader(string parametro)
 	{
-		if ((varbase.IdPlayer2 == "0" ? 1 : 0) != 0)
+		if (varbase.IdPlayer2 == "0")
 		{
 			varbase.IdPlayer2 = parametro;
 			varbase.salvainfoplayer();
@@ -3401,7 +3401,7 @@ public class varbase : MonoBehaviour
 		i = 0;
 		while ((i != varbase.totaleLivelli))
 		{
-			if ((varbase.QUnLockquadri[i] > 0 ? 1 : 0) != 0)
+			if (varbase.QUnLockquadri[i] > 0)
 			{
 				sbloccati++;
 			}
@@ -3418,7 +3418,7 @@ public class varbase : MonoBehaviour
 		i = 0;
 		while ((i != varbase.totaleLivelli))
 		{
-			if ((varbase.Qrisolti2[i] > 0 ? 1 : 0) != 0)
+			if (varbase.Qrisolti2[i] > 0)
 			{
 				risolti++;
 			}
@@ -3435,7 +3435,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void impostasoprafreccia()
 	{
-		if ((varbase.mossahelp < soluzioni.nummosse ? 1 : 0) != 0)
+		if (varbase.mossahelp < soluzioni.nummosse)
 		{
 			System.Int32 indice = soluzioni.indped[varbase.mossahelp];
 			System.Int32 direzione = soluzioni.dir[varbase.mossahelp];
@@ -3444,23 +3444,23 @@ public class varbase : MonoBehaviour
 			GUITexture freccia = null;
 			Texture2D textura = null;
 			freccia = ((GUITexture)varbase.myvarbase.varobjfreccia1.GetComponent(typeof(GUITexture)));
-			if ((direzione == 1 ? 1 : 0) != 0)
+			if (direzione == 1)
 			{
 				textura = ((Texture2D)Resources.Load("arrow1"));
 			}
-			else if ((direzione == 2 ? 1 : 0) != 0)
+			else if (direzione == 2)
 			{
 				textura = ((Texture2D)Resources.Load("arrow2"));
 			}
-			else if ((direzione == 3 ? 1 : 0) != 0)
+			else if (direzione == 3)
 			{
 				textura = ((Texture2D)Resources.Load("arrow3"));
 			}
-			else if ((direzione == 4 ? 1 : 0) != 0)
+			else if (direzione == 4)
 			{
 				textura = ((Texture2D)Resources.Load("arrow4"));
 			}
-			if ((textura != null ? 1 : 0) != 0)
+			if (textura != null)
 			{
 				freccia.texture = textura;
 			}
@@ -3468,7 +3468,7 @@ public class varbase : MonoBehaviour
 			inset.width = (varbase.myquadro.dimerpedx * 3) / 4;
 			inset.height = (varbase.myquadro.dimerpedy * 3) / 4;
 			inset.x = pezzo.x1 + (varbase.myquadro.dimerpedx / 8);
-			if ((pezzo.tipo == 9 ? 1 : 0) != 0)
+			if (pezzo.tipo == 9)
 			{
 				inset.y = pezzo.y1 + ((varbase.myquadro.dimerpedy * 9) / 8);
 			}
@@ -3514,24 +3514,24 @@ public class varbase : MonoBehaviour
 	{
 		System.Int32 indice = soluzioni.indped[varbase.mossahelp];
 		System.Int32 direzione = soluzioni.dir[varbase.mossahelp];
-		if ((direzione == 1 ? 1 : 0) != 0)
+		if (direzione == 1)
 		{
 			varbase.SpostaPedDx(indice);
 		}
-		else if ((direzione == 4 ? 1 : 0) != 0)
+		else if (direzione == 4)
 		{
 			varbase.SpostaPedDown(indice);
 		}
-		else if ((direzione == 3 ? 1 : 0) != 0)
+		else if (direzione == 3)
 		{
 			varbase.SpostaPedSx(indice);
 		}
-		else if ((direzione == 2 ? 1 : 0) != 0)
+		else if (direzione == 2)
 		{
 			varbase.SpostaPedUp(indice);
 		}
 		varbase.mossahelp++;
-		if ((varbase.QHelpizzati[varbase.livello] > varbase.mossahelp ? 1 : 0) != 0)
+		if (varbase.QHelpizzati[varbase.livello] > varbase.mossahelp)
 		{
 			varbase.impostasoprafreccia();
 		}
@@ -3553,7 +3553,7 @@ public class varbase : MonoBehaviour
 		System.Int32 coppe = 0;
 		float param = parambarramosseconoffset();
 		coppe = (int)(varbase.mincoppequadro + ((varbase.maxcoppequadro - varbase.mincoppequadro) * param));
-		if ((coppe < 0 ? 1 : 0) != 0)
+		if (coppe < 0)
 		{
 			coppe = 0;
 		}
@@ -3569,21 +3569,21 @@ public class varbase : MonoBehaviour
 	public static float parambarramosseconoffset()
 	{
 		float param = (float)0;
-		if ((varbase.livello > 0 ? 1 : 0) != 0)
+		if (varbase.livello > 0)
 		{
-			if ((varbase.Qrisolti2[varbase.livello - 1] == 0 ? 1 : 0) != 0)
+			if (varbase.Qrisolti2[varbase.livello - 1] == 0)
 			{
 				param = (varbase.contamosse - varbase.numMinmosse) / ((varbase.numMinmosse * 5) * 1f);
 			}
-			else if (((varbase.Qminimi[varbase.livello - 1] - varbase.numMinmosse) > 0 ? 1 : 0) != 0)
+			else if ((varbase.Qminimi[varbase.livello - 1] - varbase.numMinmosse) > 0)
 			{
 				param = (varbase.contamosse - varbase.numMinmosse) / ((varbase.Qminimi[varbase.livello - 1] - varbase.numMinmosse) * 1f);
 			}
-			if ((!(param >= 0) ? 1 : 0) != 0)
+			if (!(param >= 0))
 			{
 				param = 0;
 			}
-			if ((!(param <= 1f) ? 1 : 0) != 0)
+			if (!(param <= 1f))
 			{
 				param = 1f;
 			}
@@ -3600,7 +3600,7 @@ public class varbase : MonoBehaviour
 	public static void Restartgame()
 	{
 		varbase.myvarbase.audio.Stop();
-		if ((varbase.myquadro == null ? 1 : 0) != 0)
+		if (varbase.myquadro == null)
 		{
 			GameObject basequadro = null;
 			basequadro = GameObject.Find("basequadro");
@@ -3610,16 +3610,16 @@ public class varbase : MonoBehaviour
 		varbase.myquadro.SetUpQuadro(varbase.livello);
 		varbase.toglirisolto();
 		varbase.memorizzaposizionequadro();
-		if ((varbase.QHelpizzati[varbase.livello] != 0 ? 1 : 0) != 0)
+		if (varbase.QHelpizzati[varbase.livello] != 0)
 		{
 			soluzioni.impostasoluzione(varbase.livello);
 			varbase.statohelpme = 2;
-			if ((varbase.statohelpme == 2 ? 1 : 0) != 0)
+			if (varbase.statohelpme == 2)
 			{
 				varbase.mossahelp = 0;
 				varbase.impostasoprafreccia();
 			}
-			if ((varbase.statohelpme == 1 ? 1 : 0) != 0)
+			if (varbase.statohelpme == 1)
 			{
 				varbase.mossahelp = 0;
 			}
@@ -3676,7 +3676,7 @@ public class varbase : MonoBehaviour
 		System.Int32 oggi = System.DateTime.Now.DayOfYear;
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/AN.txt");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.videovisti));
@@ -3702,10 +3702,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/AN.txt");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3731,11 +3731,11 @@ public class varbase : MonoBehaviour
 		// 0 and the first run counts. dayshare starts at 400, which no DayOfYear equals, so
 		// sharing is allowed on a first run.
 		System.Int32 oggi = System.DateTime.Now.DayOfYear;
-		if ((oggi != varbase.lastdayplayed ? 1 : 0) != 0)
+		if (oggi != varbase.lastdayplayed)
 		{
 			varbase.giornigiocati++;
 		}
-		if ((oggi != varbase.dayshare ? 1 : 0) != 0)
+		if (oggi != varbase.dayshare)
 		{
 			varbase.sharable = true;
 		}
@@ -3746,7 +3746,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/S0.txt");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.fattoquadro0));
@@ -3760,10 +3760,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/S0.txt");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3782,7 +3782,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/basic");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.coppeplayer));
@@ -3798,10 +3798,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/basic");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3824,7 +3824,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/A");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
@@ -3842,10 +3842,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/A");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				System.Int32 i;
@@ -3864,7 +3864,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/K");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
@@ -3882,10 +3882,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/K");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				System.Int32 i;
@@ -3904,7 +3904,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/B");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
@@ -3922,10 +3922,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/B");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				System.Int32 i;
@@ -3948,7 +3948,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/H");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.diamanti));
@@ -3967,10 +3967,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/H");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3980,7 +3980,7 @@ public class varbase : MonoBehaviour
 				{
 					riga = reader.ReadLine();
 					varbase.QHelpizzati[i] = System.Int32.Parse(riga);
-					if (((varbase.QHelpizzati[i] > 0 ? 1 : 0) != 0))
+					if (varbase.QHelpizzati[i] > 0)
 					{
 						UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("HELPDE  ", i), "  "), varbase.QHelpizzati[i]), "     --------------------------"));
 					}
@@ -3995,7 +3995,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/C");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
@@ -4013,10 +4013,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/C");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				System.Int32 i;
@@ -4038,11 +4038,11 @@ public class varbase : MonoBehaviour
 	public static void salvaultimapos()
 	{
 		pedina pezzo = null;
-		if ((varbase.contamosse > 0 ? 1 : 0) != 0)
+		if (varbase.contamosse > 0)
 		{
 			string percorso = string.Empty;
 			percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/D");
-			if ((percorso != string.Empty ? 1 : 0) != 0)
+			if (percorso != string.Empty)
 			{
 				System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.contamosse));
@@ -4077,14 +4077,14 @@ public class varbase : MonoBehaviour
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/D");
 		System.Boolean caricata = default(System.Boolean);
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			caricata = false;
-			if ((varbase.lastlivello == varbase.livello ? 1 : 0) != 0)
+			if (varbase.lastlivello == varbase.livello)
 			{
 				System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 				string riga = null;
-				if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+				if (!RuntimeServices.EqualityOperator(reader, null))
 				{
 					riga = reader.ReadLine();
 					varbase.contamosse = System.Int32.Parse(riga);
@@ -4124,7 +4124,7 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/infoP");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			writer.WriteLine(varbase.NomePlayer);
@@ -4139,10 +4139,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/infoP");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -4163,10 +4163,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/Sn");
-		if ((percorso != string.Empty ? 1 : 0) != 0)
+		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			if ((varbase.myvarbase.sounderon ? 1 : 0) != 0)
+			if (varbase.myvarbase.sounderon)
 			{
 				writer.WriteLine("1");
 			}
@@ -4184,10 +4184,10 @@ public class varbase : MonoBehaviour
 	{
 		string percorso = string.Empty;
 		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/Sn");
-		if ((System.IO.File.Exists(percorso) ? 1 : 0) != 0)
+		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if ((!RuntimeServices.EqualityOperator(reader, null) ? 1 : 0) != 0)
+			if (!RuntimeServices.EqualityOperator(reader, null))
 			{
 				string riga = null;
 				System.Int32 modo;
@@ -4207,7 +4207,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static System.Collections.IEnumerator SetMyScoreleaderboard()
 	{
-		if ((varbase.connesso ? 1 : 0) != 0)
+		if (varbase.connesso)
 		{
 			UnityEngine.MonoBehaviour.print("Set my score");
 			System.Int32 quadririsoltiora = varbase.intrisolti();
@@ -4226,7 +4226,7 @@ public class varbase : MonoBehaviour
 			UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Lo url ", URL));
 			UnityEngine.WWW www = new UnityEngine.WWW(URL);
 			yield return www;
-			if ((www.error == (string)null ? 1 : 0) != 0)
+			if (www.error == (string)null)
 			{
 				UnityEngine.MonoBehaviour.print("Set my score FATTO");
 				varbase.ImpostaMyIndoLeader(www.text);
@@ -4253,7 +4253,7 @@ public class varbase : MonoBehaviour
 		string URL = RuntimeServices.op_Addition(RuntimeServices.op_Addition(varbase.URLAddScore, strname), stridh);
 		UnityEngine.WWW www = new UnityEngine.WWW(URL);
 		yield return www;
-		if ((www.error == (string)null ? 1 : 0) != 0)
+		if (www.error == (string)null)
 		{
 			UnityEngine.MonoBehaviour.print("Set my score FATTO");
 			varbase.ImpostaMyIndoLeader(www.text);
@@ -4268,7 +4268,7 @@ public class varbase : MonoBehaviour
 	
 	public virtual void playapplausi()
 	{
-		if ((varbase.myvarbase.sounderon ? 1 : 0) != 0)
+		if (varbase.myvarbase.sounderon)
 		{
 			this.audio.clip = this.applausi_sound;
 			this.audio.Play();
@@ -4278,7 +4278,7 @@ public class varbase : MonoBehaviour
 	
 	public virtual void playstartmove()
 	{
-		if ((varbase.myvarbase.sounderon ? 1 : 0) != 0)
+		if (varbase.myvarbase.sounderon)
 		{
 			this.audio.clip = this.startmove_sound;
 			this.audio.Play();
@@ -4288,7 +4288,7 @@ public class varbase : MonoBehaviour
 	
 	public virtual void playmoved()
 	{
-		if ((varbase.myvarbase.sounderon ? 1 : 0) != 0)
+		if (varbase.myvarbase.sounderon)
 		{
 			this.audio.clip = this.moved_sound;
 			this.audio.Play();
@@ -4303,11 +4303,11 @@ public class varbase : MonoBehaviour
 	public static System.Int32 numhelpmetogive()
 	{
 		System.Int32 numero = varbase.GiveMosse(varbase.livello) / 5;
-		if ((numero < 5 ? 1 : 0) != 0)
+		if (numero < 5)
 		{
 			numero = 5;
 		}
-		if ((numero > 10 ? 1 : 0) != 0)
+		if (numero > 10)
 		{
 			numero = 10;
 		}
@@ -4335,11 +4335,11 @@ public class varbase : MonoBehaviour
 		}
 		finally
 		{
-			if ((webClient != null ? 1 : 0) != 0)
+			if (webClient != null)
 			{
 				webClient.Dispose();
 			}
-			if ((stream != null ? 1 : 0) != 0)
+			if (stream != null)
 			{
 				stream.Dispose();
 			}
@@ -4349,7 +4349,7 @@ public class varbase : MonoBehaviour
 	
 	public static void impostasolosound(System.Int32 modo)
 	{
-		if ((modo == 1 ? 1 : 0) != 0)
+		if (modo == 1)
 		{
 			varbase.myvarbase.sounderon = true;
 			varbase.myvarbase.botsoundon.SetActive(true);
@@ -4370,11 +4370,11 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void impostasound(System.Int32 modo)
 	{
-		if ((varbase.myvarbase.varobjbarrasolved.activeSelf ? 1 : 0) != 0)
+		if (varbase.myvarbase.varobjbarrasolved.activeSelf)
 		{
 			return;
 		}
-		if ((modo == 1 ? 1 : 0) != 0)
+		if (modo == 1)
 		{
 			varbase.myvarbase.sounderon = true;
 			varbase.myvarbase.botsoundon.SetActive(true);
