@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -42,7 +41,7 @@ public class freccia : MonoBehaviour
 	/// </summary>
 	public void riposiziona(int locx1, int locy1)
 	{
-		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ripos ", locx1), " "), locy1));
+		Debug.Log("ripos " + locx1 + " " + locy1);
 		GUITexture val = null;
 		val = (GUITexture)GetComponent("GUITexture");
 		int num = w2 * 3 / 4;

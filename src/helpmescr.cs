@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -55,7 +54,7 @@ public class helpmescr : MonoBehaviour
 	/// </summary>
 	public void iniziapagina()
 	{
-		loctxt.text = RuntimeServices.op_Addition("+ ", varbase.numhelpmetogive());
+		loctxt.text = "+ " + varbase.numhelpmetogive();
 		varobjpage1.SetActive(true);
 		varobjpage2.SetActive(false);
 		Debug.Log("Pager  ----------------------------");

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -39,7 +38,7 @@ public class mynikker : MonoBehaviour
 
 	void OnGUI()
 	{
-		Debug.Log(RuntimeServices.op_Addition("NICKER ------------------------- ", varbase.NomePlayer));
+		Debug.Log("NICKER ------------------------- " + varbase.NomePlayer);
 		htxt = Screen.height / 30;
 		style.fontSize = htxt;
 		// OnGUI runs several times a frame, so this log line prints over and over while the window

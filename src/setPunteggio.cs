@@ -228,17 +228,17 @@ public class setPunteggio : MonoBehaviour
 	{
 		if (lastcoppeplayer != varbase.coppeplayer)
 		{
-			txtcoppe.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.coppeplayer);
+			txtcoppe.text = varbase.coppeplayer.ToString();
 			lastcoppeplayer = varbase.coppeplayer;
 		}
 		if (lastlivelloplayer != varbase.livello)
 		{
-			txtnumpuz.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.livello);
+			txtnumpuz.text = varbase.livello.ToString();
 			lastlivelloplayer = varbase.livello;
 		}
 		if (lastmosselayer != varbase.contamosse)
 		{
-			txtmosse.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.contamosse);
+			txtmosse.text = varbase.contamosse.ToString();
 			lastmosselayer = varbase.contamosse;
 			// Once the puzzle is solved, the bar uses the stored old_ fraction instead of
 			// recomputing it.
@@ -260,7 +260,7 @@ public class setPunteggio : MonoBehaviour
 		int potcoppe = varbase.risolto ? varbase.old_potenzialicoppe : varbase.potenzialicoppe();
 		if (lastpotcoppelayer != potcoppe)
 		{
-			txtpotcoppe.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, potcoppe);
+			txtpotcoppe.text = potcoppe.ToString();
 			lastpotcoppelayer = potcoppe;
 			if (varbase.risolto)
 			{
@@ -281,13 +281,13 @@ public class setPunteggio : MonoBehaviour
 			// The record is reread every frame, but the text is rewritten only when it changes.
 			if (lastrecordplayer != varbase.Qminimi[varbase.livello - 1])
 			{
-				txtrecord.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.Qminimi[varbase.livello - 1]);
+				txtrecord.text = varbase.Qminimi[varbase.livello - 1].ToString();
 				lastrecordplayer = varbase.Qminimi[varbase.livello - 1];
 			}
 		}
 		if (lastnumMinmosseplayer != varbase.numMinmosse)
 		{
-			txttop.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.numMinmosse);
+			txttop.text = varbase.numMinmosse.ToString();
 			lastnumMinmosseplayer = varbase.numMinmosse;
 		}
 	}

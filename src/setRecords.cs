@@ -145,7 +145,7 @@ public class setrecords : MonoBehaviour
 		if (varbase.connesso)
 		{
 			string url;
-			url = Boo.Lang.Runtime.RuntimeServices.op_Addition(URLTopScores, "?ver=1");
+			url = URLTopScores + "?ver=1";
 			WWW www;
 			www = new WWW(url);
 			// The coroutine resumes once the download finishes or fails.
@@ -158,7 +158,7 @@ public class setrecords : MonoBehaviour
 			}
 			else
 			{
-				Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("WWW Error: ", www.error));
+				Debug.Log("WWW Error: " + www.error);
 			}
 		}
 	}
@@ -168,9 +168,9 @@ public class setrecords : MonoBehaviour
 		// Same flow as upweb, but it fetches the player's rank by IdPlayer2.
 		if (varbase.connesso)
 		{
-			Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("WWW Rank fo : ", varbase.IdPlayer2));
+			Debug.Log("WWW Rank fo : " + varbase.IdPlayer2);
 			string url2;
-			url2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(URLRank, varbase.IdPlayer2);
+			url2 = URLRank + varbase.IdPlayer2;
 			WWW www2;
 			www2 = new WWW(url2);
 			yield return www2;
@@ -181,7 +181,7 @@ public class setrecords : MonoBehaviour
 			}
 			else
 			{
-				Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("WWW Error: ", www2.error));
+				Debug.Log("WWW Error: " + www2.error);
 			}
 		}
 	}
@@ -230,7 +230,7 @@ public class setrecords : MonoBehaviour
 				offsetIndY.y = yLoc;
 				txtind[i].pixelOffset = offsetIndY;
 				// The rank column shows 1-based positions.
-				txtind[i].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (i + 1));
+				txtind[i].text = (i + 1).ToString();
 				text_x = offx1;
 				int xLoc2 = text_x;
 				Vector2 offsetNomiX = txtnomi[i].pixelOffset;
@@ -304,7 +304,7 @@ public class setrecords : MonoBehaviour
 		Vector2 offsetIndY = txtind[10].pixelOffset;
 		offsetIndY.y = yLoc;
 		txtind[10].pixelOffset = offsetIndY;
-		txtind[10].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.PosRecordPlayerInt);
+		txtind[10].text = varbase.PosRecordPlayerInt.ToString();
 		text_x = offx1;
 		int xLoc2 = text_x;
 		Vector2 offsetNomiX = txtnomi[10].pixelOffset;
@@ -338,7 +338,7 @@ public class setrecords : MonoBehaviour
 				}
 			}
 		}
-		txtquadri[10].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, sommaQ);
+		txtquadri[10].text = sommaQ.ToString();
 		text_x = offx2;
 		int xLoc4 = text_x;
 		Vector2 offsetPuntiX = txtpunti[10].pixelOffset;
@@ -349,7 +349,7 @@ public class setrecords : MonoBehaviour
 		offsetPuntiY.y = yLoc4;
 		txtpunti[10].pixelOffset = offsetPuntiY;
 		// For the player, the points column shows coppeplayer.
-		txtpunti[10].text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, varbase.coppeplayer);
+		txtpunti[10].text = varbase.coppeplayer.ToString();
 	}
 	
 	public virtual void Main()

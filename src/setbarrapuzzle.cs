@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -330,7 +329,7 @@ public class setbarrapuzzle : MonoBehaviour
 				num++;
 			}
 		}
-		txtnumsolved.text = RuntimeServices.op_Addition(string.Empty, num);
+		txtnumsolved.text = num.ToString();
 		// First visible level is the whole number of rows scrolled; offLocale is the leftover
 		// fraction in pixels, e.g. offset 250 with 60 px rows gives level 4 and 10 px.
 		i_start = (int)(offgloabale / (float)offery);
@@ -369,11 +368,11 @@ public class setbarrapuzzle : MonoBehaviour
 			Rect rect3 = puzzleplay[num2 - i_start].pixelInset = pixelInset3;
 			// Rebinds the row's play button to the level now shown in that row.
 			actiondapuzzle[num2 - i_start].codice = num2 + 1;
-			txtind[num2 - i_start].text = RuntimeServices.op_Addition(string.Empty, num2 + 1);
+			txtind[num2 - i_start].text = (num2 + 1).ToString();
 			// Best score is shown only once the level has a nonzero Qptquadri.
 			if (varbase.Qptquadri[num2] > 0)
 			{
-				txtmos[num2 - i_start].text = RuntimeServices.op_Addition(string.Empty, varbase.Qminimi[num2]);
+				txtmos[num2 - i_start].text = varbase.Qminimi[num2].ToString();
 			}
 			else
 			{

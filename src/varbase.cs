@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using Boo.Lang;
 
 [System.Serializable]
 public class varbase : MonoBehaviour
@@ -506,44 +504,44 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public virtual void mandaanalisi(System.Int32 cod, System.Int32 later)
 	{
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Manda analytics ", cod));
+		UnityEngine.MonoBehaviour.print("Manda analytics " + cod);
 		if (((!this.intestanalytics && varbase.connesso) && varbase.myvarbase.googleAnalytics))
 		{
 			if (cod == 1)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Risolto", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Risolto", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 2)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Restart", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Restart", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 3)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("InPlay", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("InPlay", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 4)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Fb Share", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Fb Share", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 5)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("AdvVideo", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("AdvVideo", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 6)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Helpme", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Helpme", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 7)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Puzzle", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Puzzle", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 8)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Records", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Records", "Livello = " + varbase.livello, string.Empty, later);
 			}
 			else if (cod == 9)
 			{
-				varbase.myvarbase.googleAnalytics.LogEvent("Rateme", RuntimeServices.op_Addition("Livello = ", varbase.livello), string.Empty, later);
+				varbase.myvarbase.googleAnalytics.LogEvent("Rateme", "Livello = " + varbase.livello, string.Empty, later);
 			}
 		}
 	}
@@ -3164,7 +3162,7 @@ public class varbase : MonoBehaviour
 		offset.y = (Screen.width * 20) / 480;
 		testo.pixelOffset = offset;
 		testo.fontSize = (Screen.width * 28) / 480;
-		testo.text = RuntimeServices.op_Addition(string.Empty, varbase.puntiappenaaggiunti);
+		testo.text = varbase.puntiappenaaggiunti.ToString();
 	}
 
 	
@@ -3241,7 +3239,7 @@ public class varbase : MonoBehaviour
 		}
 		else
 		{
-			testo = RuntimeServices.op_Addition(string.Empty, varbase.Qminimi[qq]);
+			testo = varbase.Qminimi[qq].ToString();
 		}
 		return testo;
 	}
@@ -3424,7 +3422,7 @@ public class varbase : MonoBehaviour
 			}
 			i++;
 		}
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Risolti ---------------------------------- ", risolti));
+		UnityEngine.MonoBehaviour.print("Risolti ---------------------------------- " + risolti);
 		return risolti;
 	}
 
@@ -3500,7 +3498,7 @@ public class varbase : MonoBehaviour
 	public static void incrementahelp()
 	{
 		varbase.QHelpizzati[varbase.livello] = varbase.QHelpizzati[varbase.livello] + varbase.numhelpmetogive();
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Incrementa help ", varbase.livello), "   "), varbase.livello), " tot "), varbase.QHelpizzati[varbase.livello]));
+		UnityEngine.MonoBehaviour.print("Incrementa help " + varbase.livello + "   " + varbase.livello + " tot " + varbase.QHelpizzati[varbase.livello]);
 		varbase.salvahelpizzati();
 	}
 
@@ -3675,20 +3673,20 @@ public class varbase : MonoBehaviour
 		varbase.timeapertura = System.DateTime.Now;
 		System.Int32 oggi = System.DateTime.Now.DayOfYear;
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/AN.txt");
+		percorso = Application.persistentDataPath + "/AN.txt";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.videovisti));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.totaltimegiocato));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.giornigiocati));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.partiteiniziate));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.interstizialvisti));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.fbshared));
+			writer.WriteLine(varbase.videovisti.ToString());
+			writer.WriteLine(varbase.totaltimegiocato.ToString());
+			writer.WriteLine(varbase.giornigiocati.ToString());
+			writer.WriteLine(varbase.partiteiniziate.ToString());
+			writer.WriteLine(varbase.interstizialvisti.ToString());
+			writer.WriteLine(varbase.fbshared.ToString());
 			// Stores today as the last day played, so a later start on the same day does not count
 			// a new day.
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, oggi));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.dayshare));
+			writer.WriteLine(oggi.ToString());
+			writer.WriteLine(varbase.dayshare.ToString());
 			writer.Flush();
 			writer.Close();
 		}
@@ -3701,11 +3699,11 @@ public class varbase : MonoBehaviour
 	public static void apriinfoanalytics()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/AN.txt");
+		percorso = Application.persistentDataPath + "/AN.txt";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3745,11 +3743,11 @@ public class varbase : MonoBehaviour
 	public static void salvastart0()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/S0.txt");
+		percorso = Application.persistentDataPath + "/S0.txt";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.fattoquadro0));
+			writer.WriteLine(varbase.fattoquadro0.ToString());
 			writer.Flush();
 			writer.Close();
 		}
@@ -3759,11 +3757,11 @@ public class varbase : MonoBehaviour
 	public static void apristart0()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/S0.txt");
+		percorso = Application.persistentDataPath + "/S0.txt";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3781,13 +3779,13 @@ public class varbase : MonoBehaviour
 	public static void salvapunti()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/basic");
+		percorso = Application.persistentDataPath + "/basic";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.coppeplayer));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.stelleplayer));
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.livello));
+			writer.WriteLine(varbase.coppeplayer.ToString());
+			writer.WriteLine(varbase.stelleplayer.ToString());
+			writer.WriteLine(varbase.livello.ToString());
 			writer.Flush();
 			writer.Close();
 		}
@@ -3797,11 +3795,11 @@ public class varbase : MonoBehaviour
 	public static void apripunti()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/basic");
+		percorso = Application.persistentDataPath + "/basic";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3823,14 +3821,14 @@ public class varbase : MonoBehaviour
 	public static void salvarisolti()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/A");
+		percorso = Application.persistentDataPath + "/A";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
-				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.Qrisolti2[i]));
+				writer.WriteLine(varbase.Qrisolti2[i].ToString());
 			}
 			writer.Flush();
 			writer.Close();
@@ -3841,11 +3839,11 @@ public class varbase : MonoBehaviour
 	public static void apririsolti()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/A");
+		percorso = Application.persistentDataPath + "/A";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				System.Int32 i;
@@ -3863,14 +3861,14 @@ public class varbase : MonoBehaviour
 	public static void salvasbloccati()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/K");
+		percorso = Application.persistentDataPath + "/K";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
-				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.QUnLockquadri[i]));
+				writer.WriteLine(varbase.QUnLockquadri[i].ToString());
 			}
 			writer.Flush();
 			writer.Close();
@@ -3881,11 +3879,11 @@ public class varbase : MonoBehaviour
 	public static void aprisbloccati()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/K");
+		percorso = Application.persistentDataPath + "/K";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				System.Int32 i;
@@ -3903,14 +3901,14 @@ public class varbase : MonoBehaviour
 	public static void salvaminimi()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/B");
+		percorso = Application.persistentDataPath + "/B";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
-				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.Qminimi[i]));
+				writer.WriteLine(varbase.Qminimi[i].ToString());
 			}
 			writer.Flush();
 			writer.Close();
@@ -3921,11 +3919,11 @@ public class varbase : MonoBehaviour
 	public static void apriminimi()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/B");
+		percorso = Application.persistentDataPath + "/B";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				System.Int32 i;
@@ -3947,15 +3945,15 @@ public class varbase : MonoBehaviour
 	public static void salvahelpizzati()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/H");
+		percorso = Application.persistentDataPath + "/H";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.diamanti));
+			writer.WriteLine(varbase.diamanti.ToString());
 			System.Int32 i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
-				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.QHelpizzati[i]));
+				writer.WriteLine(varbase.QHelpizzati[i].ToString());
 			}
 			writer.Flush();
 			writer.Close();
@@ -3966,11 +3964,11 @@ public class varbase : MonoBehaviour
 	public static void aprihelpizzati()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/H");
+		percorso = Application.persistentDataPath + "/H";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				riga = reader.ReadLine();
@@ -3982,7 +3980,7 @@ public class varbase : MonoBehaviour
 					varbase.QHelpizzati[i] = System.Int32.Parse(riga);
 					if (varbase.QHelpizzati[i] > 0)
 					{
-						UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("HELPDE  ", i), "  "), varbase.QHelpizzati[i]), "     --------------------------"));
+						UnityEngine.MonoBehaviour.print("HELPDE  " + i + "  " + varbase.QHelpizzati[i] + "     --------------------------");
 					}
 				}
 				reader.Close();
@@ -3994,14 +3992,14 @@ public class varbase : MonoBehaviour
 	public static void salvaptqiadri()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/C");
+		percorso = Application.persistentDataPath + "/C";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			System.Int32 i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
-				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.Qptquadri[i]));
+				writer.WriteLine(varbase.Qptquadri[i].ToString());
 			}
 			writer.Flush();
 			writer.Close();
@@ -4012,11 +4010,11 @@ public class varbase : MonoBehaviour
 	public static void apriptqiadri()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/C");
+		percorso = Application.persistentDataPath + "/C";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				System.Int32 i;
@@ -4041,24 +4039,24 @@ public class varbase : MonoBehaviour
 		if (varbase.contamosse > 0)
 		{
 			string percorso = string.Empty;
-			percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/D");
+			percorso = Application.persistentDataPath + "/D";
 			if (percorso != string.Empty)
 			{
 				System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-				writer.WriteLine(RuntimeServices.op_Addition(string.Empty, varbase.contamosse));
+				writer.WriteLine(varbase.contamosse.ToString());
 				System.Int32 i;
 				for (i = 0; (i < 16); i++)
 				{
 					pezzo = ((pedina)varbase.myvarbase.pedine[i].GetComponent(typeof(pedina)));
-					writer.WriteLine(RuntimeServices.op_Addition(string.Empty, pezzo.posx));
-					writer.WriteLine(RuntimeServices.op_Addition(string.Empty, pezzo.posy));
+					writer.WriteLine(pezzo.posx.ToString());
+					writer.WriteLine(pezzo.posy.ToString());
 				}
 				System.Int32 j;
 				for (j = 0; (j < 3); j++)
 				{
 					pezzo = ((pedina)varbase.myvarbase.posV[j].GetComponent(typeof(pedina)));
-					writer.WriteLine(RuntimeServices.op_Addition(string.Empty, pezzo.posx));
-					writer.WriteLine(RuntimeServices.op_Addition(string.Empty, pezzo.posy));
+					writer.WriteLine(pezzo.posx.ToString());
+					writer.WriteLine(pezzo.posy.ToString());
 				}
 				writer.Flush();
 				writer.Close();
@@ -4075,7 +4073,7 @@ public class varbase : MonoBehaviour
 	{
 		pedina pezzo = null;
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/D");
+		percorso = Application.persistentDataPath + "/D";
 		System.Boolean caricata = default(System.Boolean);
 		if (System.IO.File.Exists(percorso))
 		{
@@ -4084,7 +4082,7 @@ public class varbase : MonoBehaviour
 			{
 				System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 				string riga = null;
-				if (!RuntimeServices.EqualityOperator(reader, null))
+				if (reader != null)
 				{
 					riga = reader.ReadLine();
 					varbase.contamosse = System.Int32.Parse(riga);
@@ -4123,7 +4121,7 @@ public class varbase : MonoBehaviour
 	public static void salvainfoplayer()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/infoP");
+		percorso = Application.persistentDataPath + "/infoP";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -4138,16 +4136,16 @@ public class varbase : MonoBehaviour
 	public static void apriinfoplayer()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/infoP");
+		percorso = Application.persistentDataPath + "/infoP";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				riga = reader.ReadLine();
 				varbase.NomePlayer = riga;
-				UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(" My Name -----------------------------", varbase.NomePlayer));
+				UnityEngine.MonoBehaviour.print(" My Name -----------------------------" + varbase.NomePlayer);
 				riga = reader.ReadLine();
 				varbase.IdPlayer2 = riga;
 				reader.Close();
@@ -4162,7 +4160,7 @@ public class varbase : MonoBehaviour
 	public static void salvasound()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/Sn");
+		percorso = Application.persistentDataPath + "/Sn";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -4183,11 +4181,11 @@ public class varbase : MonoBehaviour
 	public static void aprisound()
 	{
 		string percorso = string.Empty;
-		percorso = RuntimeServices.op_Addition(Application.persistentDataPath, "/Sn");
+		percorso = Application.persistentDataPath + "/Sn";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
-			if (!RuntimeServices.EqualityOperator(reader, null))
+			if (reader != null)
 			{
 				string riga = null;
 				System.Int32 modo;
@@ -4211,19 +4209,19 @@ public class varbase : MonoBehaviour
 		{
 			UnityEngine.MonoBehaviour.print("Set my score");
 			System.Int32 quadririsoltiora = varbase.intrisolti();
-			UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Set my score risolti = ", quadririsoltiora));
-			string strname = RuntimeServices.op_Addition("?name=", UnityEngine.WWW.EscapeURL(varbase.NomePlayer ?? string.Empty));
-			string strsco = RuntimeServices.op_Addition("&score=", varbase.coppeplayer);
-			string stridh = RuntimeServices.op_Addition("&idh=", varbase.IdPlayer2);
-			string strquadri = RuntimeServices.op_Addition("&quadri=", quadririsoltiora);
-			string strvid = RuntimeServices.op_Addition("&vid=", varbase.videovisti);
-			string strminp = RuntimeServices.op_Addition("&minp=", varbase.totaltimegiocato);
-			string strdays = RuntimeServices.op_Addition("&days=", varbase.giornigiocati);
-			string strgamed = RuntimeServices.op_Addition("&gamed=", varbase.partiteiniziate);
-			string strinter = RuntimeServices.op_Addition("&int=", varbase.interstizialvisti);
-			string strfbs = RuntimeServices.op_Addition("&fbs=", varbase.fbshared);
-			string URL = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(varbase.URLAddScore, strname), strsco), stridh), strquadri), strvid), strminp), strdays), strgamed), strinter), strfbs);
-			UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Lo url ", URL));
+			UnityEngine.MonoBehaviour.print("Set my score risolti = " + quadririsoltiora);
+			string strname = "?name=" + UnityEngine.WWW.EscapeURL(varbase.NomePlayer ?? string.Empty);
+			string strsco = "&score=" + varbase.coppeplayer;
+			string stridh = "&idh=" + varbase.IdPlayer2;
+			string strquadri = "&quadri=" + quadririsoltiora;
+			string strvid = "&vid=" + varbase.videovisti;
+			string strminp = "&minp=" + varbase.totaltimegiocato;
+			string strdays = "&days=" + varbase.giornigiocati;
+			string strgamed = "&gamed=" + varbase.partiteiniziate;
+			string strinter = "&int=" + varbase.interstizialvisti;
+			string strfbs = "&fbs=" + varbase.fbshared;
+			string URL = varbase.URLAddScore + strname + strsco + stridh + strquadri + strvid + strminp + strdays + strgamed + strinter + strfbs;
+			UnityEngine.MonoBehaviour.print("Lo url " + URL);
 			UnityEngine.WWW www = new UnityEngine.WWW(URL);
 			yield return www;
 			if (www.error == (string)null)
@@ -4233,7 +4231,7 @@ public class varbase : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("WWW Error: set my score ", www.error));
+				UnityEngine.MonoBehaviour.print("WWW Error: set my score " + www.error);
 			}
 		}
 	}
@@ -4247,10 +4245,10 @@ public class varbase : MonoBehaviour
 	{
 		varbase.NomePlayer = nomep;
 		varbase.salvainfoplayer();
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("NEW NAME   = --------------------------------------- ", nomep));
-		string strname = RuntimeServices.op_Addition("?name=", UnityEngine.WWW.EscapeURL(varbase.NomePlayer ?? string.Empty));
-		string stridh = RuntimeServices.op_Addition("&idh=", varbase.IdPlayer2);
-		string URL = RuntimeServices.op_Addition(RuntimeServices.op_Addition(varbase.URLAddScore, strname), stridh);
+		UnityEngine.MonoBehaviour.print("NEW NAME   = --------------------------------------- " + nomep);
+		string strname = "?name=" + UnityEngine.WWW.EscapeURL(varbase.NomePlayer ?? string.Empty);
+		string stridh = "&idh=" + varbase.IdPlayer2;
+		string URL = varbase.URLAddScore + strname + stridh;
 		UnityEngine.WWW www = new UnityEngine.WWW(URL);
 		yield return www;
 		if (www.error == (string)null)
@@ -4261,7 +4259,7 @@ public class varbase : MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("WWW Error: set my score ", www.error));
+			UnityEngine.MonoBehaviour.print("WWW Error: set my score " + www.error);
 		}
 	}
 
