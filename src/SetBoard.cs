@@ -27,22 +27,12 @@ public class SetBoard : MonoBehaviour
 		x1 = 0;
 		w1 = Screen.width;
 		h1 = Screen.height / 2;
-		int num = h1;
-		Rect pixelInset = base.guiTexture.pixelInset;
-		float height = pixelInset.height = num;
-		Rect rect = base.guiTexture.pixelInset = pixelInset;
-		int num2 = w1;
-		Rect pixelInset2 = base.guiTexture.pixelInset;
-		float width = pixelInset2.width = num2;
-		Rect rect2 = base.guiTexture.pixelInset = pixelInset2;
-		int num3 = x1;
-		Rect pixelInset3 = base.guiTexture.pixelInset;
-		float x = pixelInset3.x = num3;
-		Rect rect3 = base.guiTexture.pixelInset = pixelInset3;
-		int num4 = y1;
-		Rect pixelInset4 = base.guiTexture.pixelInset;
-		float y = pixelInset4.y = num4;
-		Rect rect4 = base.guiTexture.pixelInset = pixelInset4;
+		Rect inset = guiTexture.pixelInset;
+		inset.height = h1;
+		inset.width = w1;
+		inset.x = x1;
+		inset.y = y1;
+		guiTexture.pixelInset = inset;
 		x2 = x1 + w1;
 		y2 = y1 + h1;
 	}

@@ -40,22 +40,12 @@ public class animazione_bravo : MonoBehaviour
 		h1 = (w1 * 120) / 360;
 		x1 = (Screen.width - w1) / 2;
 		y1 = (Screen.height - h1) / 2;
-		int num = w1;
-		Rect pixelInset = latexture.pixelInset;
-		float width = pixelInset.width = num;
-		Rect rect = latexture.pixelInset = pixelInset;
-		int num2 = h1;
-		Rect pixelInset2 = latexture.pixelInset;
-		float height = pixelInset2.height = num2;
-		Rect rect2 = latexture.pixelInset = pixelInset2;
-		int num3 = x1;
-		Rect pixelInset3 = latexture.pixelInset;
-		float x = pixelInset3.x = num3;
-		Rect rect3 = latexture.pixelInset = pixelInset3;
-		int num4 = y1;
-		Rect pixelInset4 = latexture.pixelInset;
-		float y = pixelInset4.y = num4;
-		Rect rect4 = latexture.pixelInset = pixelInset4;
+		Rect inset = latexture.pixelInset;
+		inset.width = w1;
+		inset.height = h1;
+		inset.x = x1;
+		inset.y = y1;
+		latexture.pixelInset = inset;
 	}
 
 	void Update()

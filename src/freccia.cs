@@ -42,25 +42,16 @@ public class freccia : MonoBehaviour
 	public void riposiziona(int locx1, int locy1)
 	{
 		Debug.Log("ripos " + locx1 + " " + locy1);
-		GUITexture val = null;
-		val = (GUITexture)GetComponent("GUITexture");
-		int num = w2 * 3 / 4;
-		Rect pixelInset = val.pixelInset;
-		float width = pixelInset.width = num;
-		Rect rect = val.pixelInset = pixelInset;
-		int num2 = h2 * 3 / 4;
-		Rect pixelInset2 = val.pixelInset;
-		float height = pixelInset2.height = num2;
-		Rect rect2 = val.pixelInset = pixelInset2;
+		GUITexture latexture = (GUITexture)GetComponent("GUITexture");
+		Rect inset = latexture.pixelInset;
+		inset.width = w2 * 3 / 4;
+		inset.height = h2 * 3 / 4;
+		latexture.pixelInset = inset;
 		x1 = locx1;
 		y1 = locy1;
-		int num3 = x1 + w2 / 8;
-		Rect pixelInset3 = val.pixelInset;
-		float x = pixelInset3.x = num3;
-		Rect rect3 = val.pixelInset = pixelInset3;
-		int num4 = y1 + h2 / 8;
-		Rect pixelInset4 = val.pixelInset;
-		float y = pixelInset4.y = num4;
-		Rect rect4 = val.pixelInset = pixelInset4;
+		inset = latexture.pixelInset;
+		inset.x = x1 + w2 / 8;
+		inset.y = y1 + h2 / 8;
+		latexture.pixelInset = inset;
 	}
 }

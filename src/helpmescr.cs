@@ -33,17 +33,13 @@ public class helpmescr : MonoBehaviour
 	{
 		// An object named "Sfondo" carrying a varbase component must exist in the scene, or Start
 		// throws.
-		GameObject val = GameObject.Find("Sfondo");
-		myvarbase = (varbase)val.GetComponent("varbase");
+		GameObject sfondo = GameObject.Find("Sfondo");
+		myvarbase = (varbase)sfondo.GetComponent("varbase");
 		loctxt = (GUIText)varobjtxtnumhe.GetComponent("GUIText");
-		int num = Screen.width / 2;
-		Vector2 pixelOffset = loctxt.pixelOffset;
-		float x = pixelOffset.x = num;
-		Vector2 vector = loctxt.pixelOffset = pixelOffset;
-		int num2 = (Screen.height * 7) / 8;
-		Vector2 pixelOffset2 = loctxt.pixelOffset;
-		float y = pixelOffset2.y = num2;
-		Vector2 vector2 = loctxt.pixelOffset = pixelOffset2;
+		Vector2 offset = loctxt.pixelOffset;
+		offset.x = Screen.width / 2;
+		offset.y = (Screen.height * 7) / 8;
+		loctxt.pixelOffset = offset;
 		// Label sits centred at 7/8 of the screen height with a font of 1/20 of the height.
 		loctxt.fontSize = (Screen.height * 4) / 80;
 	}

@@ -103,24 +103,14 @@ public class setPunteggio : MonoBehaviour
 		xbarr = dimx * 343 / 600;
 		y1barr = Screen.height - dimy * 109 / 200;
 		y2barr = Screen.height - dimy * 150 / 200;
-		int heightLoc = dimy;
 		// pixelInset is a Rect struct, so each field is changed on a copy and assigned back.
 		// Changing the copy alone would not move the texture.
-		Rect insetHeight = guiTexture.pixelInset;
-		insetHeight.height = heightLoc;
-		guiTexture.pixelInset = insetHeight;
-		int widthLoc = dimx;
-		Rect insetWidth = guiTexture.pixelInset;
-		insetWidth.width = widthLoc;
-		guiTexture.pixelInset = insetWidth;
-		int xLoc = x1;
-		Rect insetX = guiTexture.pixelInset;
-		insetX.x = xLoc;
-		guiTexture.pixelInset = insetX;
-		int yLoc = y1;
-		Rect insetY = guiTexture.pixelInset;
-		insetY.y = yLoc;
-		guiTexture.pixelInset = insetY;
+		Rect inset = guiTexture.pixelInset;
+		inset.height = dimy;
+		inset.width = dimx;
+		inset.x = x1;
+		inset.y = y1;
+		guiTexture.pixelInset = inset;
 		// All eight inspector objects must be assigned and carry the named component, or the casts
 		// below fail.
 		txtcoppe = (GUIText)(objtxtcoppe.GetComponent("GUIText"));
@@ -132,92 +122,50 @@ public class setPunteggio : MonoBehaviour
 		barracoppe = (GUITexture)(barracoppeobj.GetComponent("GUITexture"));
 		barramosse = (GUITexture)(barramosseobj.GetComponent("GUITexture"));
 		txtcoppe.fontSize = htxt1;
-		int xLoc2 = x0txt;
-		Vector2 offsetCoppeX = txtcoppe.pixelOffset;
-		offsetCoppeX.x = xLoc2;
-		txtcoppe.pixelOffset = offsetCoppeX;
-		int yLoc2 = y0txt;
-		Vector2 offsetCoppeY = txtcoppe.pixelOffset;
-		offsetCoppeY.y = yLoc2;
-		txtcoppe.pixelOffset = offsetCoppeY;
+		Vector2 offset = txtcoppe.pixelOffset;
+		offset.x = x0txt;
+		offset.y = y0txt;
+		txtcoppe.pixelOffset = offset;
 		txtmosse.fontSize = htxt2;
-		int xLoc3 = xctxt;
-		Vector2 offsetMosseX = txtmosse.pixelOffset;
-		offsetMosseX.x = xLoc3;
-		txtmosse.pixelOffset = offsetMosseX;
-		int yLoc3 = y1txt;
-		Vector2 offsetMosseY = txtmosse.pixelOffset;
-		offsetMosseY.y = yLoc3;
-		txtmosse.pixelOffset = offsetMosseY;
+		offset = txtmosse.pixelOffset;
+		offset.x = xctxt;
+		offset.y = y1txt;
+		txtmosse.pixelOffset = offset;
 		txtnumpuz.fontSize = htxt1;
-		int xLoc4 = xnumlev;
-		Vector2 offsetNumpuzX = txtnumpuz.pixelOffset;
-		offsetNumpuzX.x = xLoc4;
-		txtnumpuz.pixelOffset = offsetNumpuzX;
-		int yLoc4 = y0txt;
-		Vector2 offsetNumpuzY = txtnumpuz.pixelOffset;
-		offsetNumpuzY.y = yLoc4;
-		txtnumpuz.pixelOffset = offsetNumpuzY;
+		offset = txtnumpuz.pixelOffset;
+		offset.x = xnumlev;
+		offset.y = y0txt;
+		txtnumpuz.pixelOffset = offset;
 		txtpotcoppe.fontSize = htxt2;
-		int xLoc5 = xctxt;
-		Vector2 offsetPotcoppeX = txtpotcoppe.pixelOffset;
-		offsetPotcoppeX.x = xLoc5;
-		txtpotcoppe.pixelOffset = offsetPotcoppeX;
-		int yLoc5 = y2txt;
-		Vector2 offsetPotcoppeY = txtpotcoppe.pixelOffset;
-		offsetPotcoppeY.y = yLoc5;
-		txtpotcoppe.pixelOffset = offsetPotcoppeY;
+		offset = txtpotcoppe.pixelOffset;
+		offset.x = xctxt;
+		offset.y = y2txt;
+		txtpotcoppe.pixelOffset = offset;
 		txtrecord.fontSize = htxt2;
-		int xLoc6 = xnumlev;
-		Vector2 offsetRecordX = txtrecord.pixelOffset;
-		offsetRecordX.x = xLoc6;
-		txtrecord.pixelOffset = offsetRecordX;
-		int yLoc6 = y1txt;
-		Vector2 offsetRecordY = txtrecord.pixelOffset;
-		offsetRecordY.y = yLoc6;
-		txtrecord.pixelOffset = offsetRecordY;
+		offset = txtrecord.pixelOffset;
+		offset.x = xnumlev;
+		offset.y = y1txt;
+		txtrecord.pixelOffset = offset;
 		txttop.fontSize = htxt2;
-		int xLoc7 = xnumlev;
-		Vector2 offsetTopX = txttop.pixelOffset;
-		offsetTopX.x = xLoc7;
-		txttop.pixelOffset = offsetTopX;
-		int yLoc7 = y2txt;
-		Vector2 offsetTopY = txttop.pixelOffset;
-		offsetTopY.y = yLoc7;
-		txttop.pixelOffset = offsetTopY;
-		int xLoc8 = xbarr;
-		Rect insetMosseX = barramosse.pixelInset;
-		insetMosseX.x = xLoc8;
-		barramosse.pixelInset = insetMosseX;
-		int yLoc8 = y1barr;
-		Rect insetMosseY = barramosse.pixelInset;
-		insetMosseY.y = yLoc8;
-		barramosse.pixelInset = insetMosseY;
+		offset = txttop.pixelOffset;
+		offset.x = xnumlev;
+		offset.y = y2txt;
+		txttop.pixelOffset = offset;
+		inset = barramosse.pixelInset;
+		inset.x = xbarr;
+		inset.y = y1barr;
+		barramosse.pixelInset = inset;
 		// Both bars start at full width (dimxbarra). Update then shrinks them to a fraction of it.
-		int widthLoc2 = dimxbarra;
-		Rect insetMosseWidth = barramosse.pixelInset;
-		insetMosseWidth.width = widthLoc2;
-		barramosse.pixelInset = insetMosseWidth;
-		int heightLoc2 = hbarr;
-		Rect insetMosseHeight = barramosse.pixelInset;
-		insetMosseHeight.height = heightLoc2;
-		barramosse.pixelInset = insetMosseHeight;
-		int xLoc9 = xbarr;
-		Rect insetCoppeX = barracoppe.pixelInset;
-		insetCoppeX.x = xLoc9;
-		barracoppe.pixelInset = insetCoppeX;
-		int yLoc9 = y2barr;
-		Rect insetCoppeY = barracoppe.pixelInset;
-		insetCoppeY.y = yLoc9;
-		barracoppe.pixelInset = insetCoppeY;
-		int widthLoc3 = dimxbarra;
-		Rect insetCoppeWidth = barracoppe.pixelInset;
-		insetCoppeWidth.width = widthLoc3;
-		barracoppe.pixelInset = insetCoppeWidth;
-		int heightLoc3 = hbarr;
-		Rect insetCoppeHeight = barracoppe.pixelInset;
-		insetCoppeHeight.height = heightLoc3;
-		barracoppe.pixelInset = insetCoppeHeight;
+		inset = barramosse.pixelInset;
+		inset.width = dimxbarra;
+		inset.height = hbarr;
+		barramosse.pixelInset = inset;
+		inset = barracoppe.pixelInset;
+		inset.x = xbarr;
+		inset.y = y2barr;
+		inset.width = dimxbarra;
+		inset.height = hbarr;
+		barracoppe.pixelInset = inset;
 	}
 	
 	/// <summary>
@@ -251,10 +199,9 @@ public class setPunteggio : MonoBehaviour
 			{
 				dimlocbarra = (int)(varbase.parambarramosse() * dimxbarra);
 			}
-			int widthLoc = dimlocbarra;
-			Rect insetMosseWidth = barramosse.pixelInset;
-			insetMosseWidth.width = widthLoc;
-			barramosse.pixelInset = insetMosseWidth;
+			Rect inset = barramosse.pixelInset;
+			inset.width = dimlocbarra;
+			barramosse.pixelInset = inset;
 		}
 		// After a solve the text shows the cups that were awarded, as the bars use the old_ values.
 		int potcoppe = varbase.risolto ? varbase.old_potenzialicoppe : varbase.potenzialicoppe();
@@ -270,10 +217,9 @@ public class setPunteggio : MonoBehaviour
 			{
 				dimlocbarra = (int)(varbase.parambarracoppe() * dimxbarra);
 			}
-			int widthLoc2 = dimlocbarra;
-			Rect insetCoppeWidth = barracoppe.pixelInset;
-			insetCoppeWidth.width = widthLoc2;
-			barracoppe.pixelInset = insetCoppeWidth;
+			Rect inset = barracoppe.pixelInset;
+			inset.width = dimlocbarra;
+			barracoppe.pixelInset = inset;
 		}
 		// livello indexes Qminimi as level - 1, so level 0 is skipped to avoid index -1.
 		if (varbase.livello > 0)

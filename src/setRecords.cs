@@ -54,22 +54,12 @@ public class setrecords : MonoBehaviour
 		// The header has a 480:80 aspect ratio, so a 480 px wide screen gives an 80 px header.
 		y1 = Screen.height - Screen.width * 80 / 480;
 		y2 = Screen.height;
-		int heightLoc = y2 - y1;
-		Rect insetHeight = guiTexture.pixelInset;
-		insetHeight.height = heightLoc;
-		guiTexture.pixelInset = insetHeight;
-		int widthLoc = x2 - x1;
-		Rect insetWidth = guiTexture.pixelInset;
-		insetWidth.width = widthLoc;
-		guiTexture.pixelInset = insetWidth;
-		int xLoc = x1;
-		Rect insetX = guiTexture.pixelInset;
-		insetX.x = xLoc;
-		guiTexture.pixelInset = insetX;
-		int yLoc = y1;
-		Rect insetY = guiTexture.pixelInset;
-		insetY.y = yLoc;
-		guiTexture.pixelInset = insetY;
+		Rect inset = guiTexture.pixelInset;
+		inset.height = y2 - y1;
+		inset.width = x2 - x1;
+		inset.x = x1;
+		inset.y = y1;
+		guiTexture.pixelInset = inset;
 		{
 			int i = default(int);
 			// Each of the four inspector arrays must hold 11 assigned objects: ten list rows plus
@@ -221,45 +211,29 @@ public class setrecords : MonoBehaviour
 				// screen, the first row is at 800 - 60 - 80 = 660.
 				text_y = Screen.height - h1rec * (i + 1) - htOffy0;
 				text_x = offx0;
-				int xLoc = text_x;
-				Vector2 offsetIndX = txtind[i].pixelOffset;
-				offsetIndX.x = xLoc;
-				txtind[i].pixelOffset = offsetIndX;
-				int yLoc = text_y;
-				Vector2 offsetIndY = txtind[i].pixelOffset;
-				offsetIndY.y = yLoc;
-				txtind[i].pixelOffset = offsetIndY;
+				Vector2 offset = txtind[i].pixelOffset;
+				offset.x = text_x;
+				offset.y = text_y;
+				txtind[i].pixelOffset = offset;
 				// The rank column shows 1-based positions.
 				txtind[i].text = (i + 1).ToString();
 				text_x = offx1;
-				int xLoc2 = text_x;
-				Vector2 offsetNomiX = txtnomi[i].pixelOffset;
-				offsetNomiX.x = xLoc2;
-				txtnomi[i].pixelOffset = offsetNomiX;
-				int yLoc2 = text_y;
-				Vector2 offsetNomiY = txtnomi[i].pixelOffset;
-				offsetNomiY.y = yLoc2;
-				txtnomi[i].pixelOffset = offsetNomiY;
+				offset = txtnomi[i].pixelOffset;
+				offset.x = text_x;
+				offset.y = text_y;
+				txtnomi[i].pixelOffset = offset;
 				txtnomi[i].text = varbase.RecordsName[i];
 				text_x = offxq;
-				int xLoc3 = text_x;
-				Vector2 offsetQuadriX = txtquadri[i].pixelOffset;
-				offsetQuadriX.x = xLoc3;
-				txtquadri[i].pixelOffset = offsetQuadriX;
-				int yLoc3 = text_y;
-				Vector2 offsetQuadriY = txtquadri[i].pixelOffset;
-				offsetQuadriY.y = yLoc3;
-				txtquadri[i].pixelOffset = offsetQuadriY;
+				offset = txtquadri[i].pixelOffset;
+				offset.x = text_x;
+				offset.y = text_y;
+				txtquadri[i].pixelOffset = offset;
 				txtquadri[i].text = varbase.RecordsQuadri[i];
 				text_x = offx2;
-				int xLoc4 = text_x;
-				Vector2 offsetPuntiX = txtpunti[i].pixelOffset;
-				offsetPuntiX.x = xLoc4;
-				txtpunti[i].pixelOffset = offsetPuntiX;
-				int yLoc4 = text_y;
-				Vector2 offsetPuntiY = txtpunti[i].pixelOffset;
-				offsetPuntiY.y = yLoc4;
-				txtpunti[i].pixelOffset = offsetPuntiY;
+				offset = txtpunti[i].pixelOffset;
+				offset.x = text_x;
+				offset.y = text_y;
+				txtpunti[i].pixelOffset = offset;
 				txtpunti[i].text = varbase.RecordsValue[i];
 			}
 		}
@@ -296,34 +270,22 @@ public class setrecords : MonoBehaviour
 			text_y = Screen.height - h1rec * 11 - htOffy0;
 		}
 		text_x = offx0;
-		int xLoc = text_x;
-		Vector2 offsetIndX = txtind[10].pixelOffset;
-		offsetIndX.x = xLoc;
-		txtind[10].pixelOffset = offsetIndX;
-		int yLoc = text_y;
-		Vector2 offsetIndY = txtind[10].pixelOffset;
-		offsetIndY.y = yLoc;
-		txtind[10].pixelOffset = offsetIndY;
+		Vector2 offset = txtind[10].pixelOffset;
+		offset.x = text_x;
+		offset.y = text_y;
+		txtind[10].pixelOffset = offset;
 		txtind[10].text = varbase.PosRecordPlayerInt.ToString();
 		text_x = offx1;
-		int xLoc2 = text_x;
-		Vector2 offsetNomiX = txtnomi[10].pixelOffset;
-		offsetNomiX.x = xLoc2;
-		txtnomi[10].pixelOffset = offsetNomiX;
-		int yLoc2 = text_y;
-		Vector2 offsetNomiY = txtnomi[10].pixelOffset;
-		offsetNomiY.y = yLoc2;
-		txtnomi[10].pixelOffset = offsetNomiY;
+		offset = txtnomi[10].pixelOffset;
+		offset.x = text_x;
+		offset.y = text_y;
+		txtnomi[10].pixelOffset = offset;
 		txtnomi[10].text = varbase.NomePlayer;
 		text_x = offxq;
-		int xLoc3 = text_x;
-		Vector2 offsetQuadriX = txtquadri[10].pixelOffset;
-		offsetQuadriX.x = xLoc3;
-		txtquadri[10].pixelOffset = offsetQuadriX;
-		int yLoc3 = text_y;
-		Vector2 offsetQuadriY = txtquadri[10].pixelOffset;
-		offsetQuadriY.y = yLoc3;
-		txtquadri[10].pixelOffset = offsetQuadriY;
+		offset = txtquadri[10].pixelOffset;
+		offset.x = text_x;
+		offset.y = text_y;
+		txtquadri[10].pixelOffset = offset;
 		int sommaQ;
 		sommaQ = 0;
 		{
@@ -340,14 +302,10 @@ public class setrecords : MonoBehaviour
 		}
 		txtquadri[10].text = sommaQ.ToString();
 		text_x = offx2;
-		int xLoc4 = text_x;
-		Vector2 offsetPuntiX = txtpunti[10].pixelOffset;
-		offsetPuntiX.x = xLoc4;
-		txtpunti[10].pixelOffset = offsetPuntiX;
-		int yLoc4 = text_y;
-		Vector2 offsetPuntiY = txtpunti[10].pixelOffset;
-		offsetPuntiY.y = yLoc4;
-		txtpunti[10].pixelOffset = offsetPuntiY;
+		offset = txtpunti[10].pixelOffset;
+		offset.x = text_x;
+		offset.y = text_y;
+		txtpunti[10].pixelOffset = offset;
 		// For the player, the points column shows coppeplayer.
 		txtpunti[10].text = varbase.coppeplayer.ToString();
 	}

@@ -18,22 +18,12 @@ public class setTutorial : MonoBehaviour
 		y1 = Screen.height - Screen.width * 80 / 300;
 		y2 = Screen.height;
 		// Rect is a struct, so each inset field goes through a copy that is assigned back.
-		int heightLoc = y2 - y1;
-		Rect insetHeight = guiTexture.pixelInset;
-		insetHeight.height = heightLoc;
-		guiTexture.pixelInset = insetHeight;
-		int widthLoc = x2 - x1;
-		Rect insetWidth = guiTexture.pixelInset;
-		insetWidth.width = widthLoc;
-		guiTexture.pixelInset = insetWidth;
-		int xLoc = x1;
-		Rect insetX = guiTexture.pixelInset;
-		insetX.x = xLoc;
-		guiTexture.pixelInset = insetX;
-		int yLoc = y1;
-		Rect insetY = guiTexture.pixelInset;
-		insetY.y = yLoc;
-		guiTexture.pixelInset = insetY;
+		Rect inset = guiTexture.pixelInset;
+		inset.height = y2 - y1;
+		inset.width = x2 - x1;
+		inset.x = x1;
+		inset.y = y1;
+		guiTexture.pixelInset = inset;
 	}
 	
 	public virtual void Main()

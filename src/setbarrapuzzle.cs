@@ -127,49 +127,31 @@ public class setbarrapuzzle : MonoBehaviour
 		// and sits at the top.
 		y1 = (Screen.height - ((Screen.width * 80) / 480));
 		y2 = Screen.height;
-		int num = y2 - y1;
-		Rect pixelInset = base.guiTexture.pixelInset;
 		// Rect is a struct, so each field change is made on a copy and the copy is written back to
 		// pixelInset.
-		float height = pixelInset.height = num;
-		Rect rect = base.guiTexture.pixelInset = pixelInset;
-		int num2 = x2 - x1;
-		Rect pixelInset2 = base.guiTexture.pixelInset;
-		float width = pixelInset2.width = num2;
-		Rect rect2 = base.guiTexture.pixelInset = pixelInset2;
-		int num3 = x1;
-		Rect pixelInset3 = base.guiTexture.pixelInset;
-		float x3 = pixelInset3.x = num3;
-		Rect rect3 = base.guiTexture.pixelInset = pixelInset3;
-		int num4 = y1;
-		Rect pixelInset4 = base.guiTexture.pixelInset;
-		float y = pixelInset4.y = num4;
-		Rect rect4 = base.guiTexture.pixelInset = pixelInset4;
+		Rect inset = guiTexture.pixelInset;
+		inset.height = y2 - y1;
+		inset.width = x2 - x1;
+		inset.x = x1;
+		inset.y = y1;
+		guiTexture.pixelInset = inset;
 		txtnumpuzzle = (GUIText)varobjtxtnumpuzzle.GetComponent("GUIText");
 		txtnumsolved = (GUIText)varobjtxtnumsolved.GetComponent("GUIText");
 		x1txt = (Screen.width * 84) / 480;
 		x2txt = (Screen.width * 355) / 480;
 		y1txt = Screen.height - (Screen.width * 72) / 480;
-		int num5 = x1txt;
-		Vector2 pixelOffset = txtnumpuzzle.pixelOffset;
-		float x5 = pixelOffset.x = num5;
-		Vector2 vector = txtnumpuzzle.pixelOffset = pixelOffset;
-		int num6 = y1txt;
-		Vector2 pixelOffset2 = txtnumpuzzle.pixelOffset;
-		float y4 = pixelOffset2.y = num6;
-		Vector2 vector2 = txtnumpuzzle.pixelOffset = pixelOffset2;
+		Vector2 offset = txtnumpuzzle.pixelOffset;
+		offset.x = x1txt;
+		offset.y = y1txt;
+		txtnumpuzzle.pixelOffset = offset;
 		txtnumpuzzle.text = "70";
 		// Font is a third of the bar height, e.g. 80 px bar gives size 26 after integer division.
-		txtnumpuzzle.fontSize = (int)base.guiTexture.pixelInset.height / 3;
-		int num7 = x2txt;
-		Vector2 pixelOffset3 = txtnumsolved.pixelOffset;
-		float x7 = pixelOffset3.x = num7;
-		Vector2 vector3 = txtnumsolved.pixelOffset = pixelOffset3;
-		int num8 = y1txt;
-		Vector2 pixelOffset4 = txtnumsolved.pixelOffset;
-		float y3 = pixelOffset4.y = num8;
-		Vector2 vector4 = txtnumsolved.pixelOffset = pixelOffset4;
-		txtnumsolved.fontSize = (int)base.guiTexture.pixelInset.height / 3;
+		txtnumpuzzle.fontSize = (int)guiTexture.pixelInset.height / 3;
+		offset = txtnumsolved.pixelOffset;
+		offset.x = x2txt;
+		offset.y = y1txt;
+		txtnumsolved.pixelOffset = offset;
+		txtnumsolved.fontSize = (int)guiTexture.pixelInset.height / 3;
 		instop = false;
 		// Row height is the space under the bar divided into 9 visible rows; the 11 pooled rows
 		// cover the partly shown rows at both ends while scrolling.
@@ -211,60 +193,37 @@ public class setbarrapuzzle : MonoBehaviour
 		for (x = 0; x < 11; x++)
 		{
 			puzzleind[x] = (GUITexture)objpuzzleind[x].GetComponent("GUITexture");
-			int num12 = offx0;
-			Rect pixelInset5 = puzzleind[x].pixelInset;
-			float x11 = pixelInset5.x = num12;
-			Rect rect5 = puzzleind[x].pixelInset = pixelInset5;
-			int num13 = dimxpuz;
-			Rect pixelInset6 = puzzleind[x].pixelInset;
-			float width4 = pixelInset6.width = num13;
-			Rect rect6 = puzzleind[x].pixelInset = pixelInset6;
-			int num14 = dimypuz;
-			Rect pixelInset7 = puzzleind[x].pixelInset;
-			float height6 = pixelInset7.height = num14;
-			Rect rect7 = puzzleind[x].pixelInset = pixelInset7;
+			inset = puzzleind[x].pixelInset;
+			inset.x = offx0;
+			inset.width = dimxpuz;
+			inset.height = dimypuz;
+			puzzleind[x].pixelInset = inset;
 			txtind[x] = (GUIText)objtxtind[x].GetComponent("GUIText");
-			int num15 = offx1;
-			Vector2 pixelOffset5 = txtind[x].pixelOffset;
-			float x16 = pixelOffset5.x = num15;
-			Vector2 vector5 = txtind[x].pixelOffset = pixelOffset5;
+			offset = txtind[x].pixelOffset;
+			offset.x = offx1;
+			txtind[x].pixelOffset = offset;
 			txtind[x].fontSize = dimypuz;
 			txtmos[x] = (GUIText)objtxtmos[x].GetComponent("GUIText");
-			int num16 = x2txt;
-			Vector2 pixelOffset6 = txtmos[x].pixelOffset;
-			float x18 = pixelOffset6.x = num16;
-			Vector2 vector6 = txtmos[x].pixelOffset = pixelOffset6;
+			offset = txtmos[x].pixelOffset;
+			offset.x = x2txt;
+			txtmos[x].pixelOffset = offset;
 			txtmos[x].fontSize = (dimypuz * 2) / 3;
 			puzzleloc[x] = (GUITexture)objpuzzleloc[x].GetComponent("GUITexture");
-			int num17 = offx2;
-			Rect pixelInset8 = puzzleloc[x].pixelInset;
-			float x20 = pixelInset8.x = num17;
-			Rect rect8 = puzzleloc[x].pixelInset = pixelInset8;
-			int num18 = dimxluc;
-			Rect pixelInset9 = puzzleloc[x].pixelInset;
-			float width9 = pixelInset9.width = num18;
-			Rect rect9 = puzzleloc[x].pixelInset = pixelInset9;
-			int num19 = dimyluc;
-			Rect pixelInset10 = puzzleloc[x].pixelInset;
-			float height11 = pixelInset10.height = num19;
-			Rect rect10 = puzzleloc[x].pixelInset = pixelInset10;
+			inset = puzzleloc[x].pixelInset;
+			inset.x = offx2;
+			inset.width = dimxluc;
+			inset.height = dimyluc;
+			puzzleloc[x].pixelInset = inset;
 			actiondapuzzle[x] = (playdapuzzle)objpuzzleplay[x].GetComponent("playdapuzzle");
 			// Temporary code; disegna replaces it with the real level number for whichever level
 			// the row shows.
 			actiondapuzzle[x].codice = x + 1;
 			puzzleplay[x] = (GUITexture)objpuzzleplay[x].GetComponent("GUITexture");
-			int num20 = offx2;
-			Rect pixelInset11 = puzzleplay[x].pixelInset;
-			float x26 = pixelInset11.x = num20;
-			Rect rect11 = puzzleplay[x].pixelInset = pixelInset11;
-			int num21 = dimxluc;
-			Rect pixelInset12 = puzzleplay[x].pixelInset;
-			float width13 = pixelInset12.width = num21;
-			Rect rect12 = puzzleplay[x].pixelInset = pixelInset12;
-			int num22 = dimyluc;
-			Rect pixelInset13 = puzzleplay[x].pixelInset;
-			float height14 = pixelInset13.height = num22;
-			Rect rect13 = puzzleplay[x].pixelInset = pixelInset13;
+			inset = puzzleplay[x].pixelInset;
+			inset.x = offx2;
+			inset.width = dimxluc;
+			inset.height = dimyluc;
+			puzzleplay[x].pixelInset = inset;
 		}
 	}
 
@@ -346,26 +305,21 @@ public class setbarrapuzzle : MonoBehaviour
 			// GUI y counts up from the bottom, so rows run downward from just under the top bar,
 			// moved up by offLocale.
 			text_y = Screen.height - (offy0 + (num2 - i_start + 1) * offery - offLocale);
-			int num6 = text_y;
-			Rect pixelInset = puzzleind[num2 - i_start].pixelInset;
-			float y = pixelInset.y = num6;
-			Rect rect = puzzleind[num2 - i_start].pixelInset = pixelInset;
-			int num7 = text_y - dimypuz / 10;
-			Vector2 pixelOffset = txtind[num2 - i_start].pixelOffset;
-			float y2 = pixelOffset.y = num7;
-			Vector2 vector = txtind[num2 - i_start].pixelOffset = pixelOffset;
-			int num8 = text_y;
-			Vector2 pixelOffset2 = txtmos[num2 - i_start].pixelOffset;
-			float y3 = pixelOffset2.y = num8;
-			Vector2 vector2 = txtmos[num2 - i_start].pixelOffset = pixelOffset2;
-			int num9 = text_y;
-			Rect pixelInset2 = puzzleloc[num2 - i_start].pixelInset;
-			float y5 = pixelInset2.y = num9;
-			Rect rect2 = puzzleloc[num2 - i_start].pixelInset = pixelInset2;
-			int num10 = text_y;
-			Rect pixelInset3 = puzzleplay[num2 - i_start].pixelInset;
-			float y7 = pixelInset3.y = num10;
-			Rect rect3 = puzzleplay[num2 - i_start].pixelInset = pixelInset3;
+			Rect inset = puzzleind[num2 - i_start].pixelInset;
+			inset.y = text_y;
+			puzzleind[num2 - i_start].pixelInset = inset;
+			Vector2 offset = txtind[num2 - i_start].pixelOffset;
+			offset.y = text_y - dimypuz / 10;
+			txtind[num2 - i_start].pixelOffset = offset;
+			offset = txtmos[num2 - i_start].pixelOffset;
+			offset.y = text_y;
+			txtmos[num2 - i_start].pixelOffset = offset;
+			inset = puzzleloc[num2 - i_start].pixelInset;
+			inset.y = text_y;
+			puzzleloc[num2 - i_start].pixelInset = inset;
+			inset = puzzleplay[num2 - i_start].pixelInset;
+			inset.y = text_y;
+			puzzleplay[num2 - i_start].pixelInset = inset;
 			// Rebinds the row's play button to the level now shown in that row.
 			actiondapuzzle[num2 - i_start].codice = num2 + 1;
 			txtind[num2 - i_start].text = (num2 + 1).ToString();
