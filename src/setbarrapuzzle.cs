@@ -106,7 +106,7 @@ public class setbarrapuzzle : MonoBehaviour
 
 	private int text_y;
 
-	private float offgloabale;
+	private float offglobale;
 
 	private float maxglobale;
 
@@ -178,16 +178,16 @@ public class setbarrapuzzle : MonoBehaviour
 		// 70 levels.
 		maxglobale = offery * 61;
 		// Starts scrolled so the current level is the top row, kept between row 0 and row 44.
-		int num9 = varbase.livello - 1;
-		if (num9 > 44)
+		int primariga = varbase.livello - 1;
+		if (primariga > 44)
 		{
-			num9 = 44;
+			primariga = 44;
 		}
-		if (num9 < 0)
+		if (primariga < 0)
 		{
-			num9 = 0;
+			primariga = 0;
 		}
-		offgloabale = num9 * offery;
+		offglobale = primariga * offery;
 		// Every array here is used up to index 10, so all five inspector arrays must hold 11
 		// assigned objects or GetComponent fails.
 		for (x = 0; x < 11; x++)
@@ -235,36 +235,34 @@ public class setbarrapuzzle : MonoBehaviour
 			disegna();
 			primodis = false;
 		}
-		Touch[] array2 = Input.touches;
 		// All touches share one downx/downy state, so several fingers at once mix their deltas.
-		for (int num = 0; num < array2.Length; num++)
+		foreach (Touch touch in Input.touches)
 		{
-			Touch val = array2[num];
-			if (val.phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
 				isdown = true;
-				downx = array2[num].position.x;
-				downy = array2[num].position.y;
+				downx = touch.position.x;
+				downy = touch.position.y;
 			}
-			if (val.phase == TouchPhase.Moved && isdown)
+			if (touch.phase == TouchPhase.Moved && isdown)
 			{
 				// Dragging up (higher y) increases the offset, which moves the rows up and shows
 				// later levels.
-				offgloabale -= downy - array2[num].position.y;
-				downy = array2[num].position.y;
+				offglobale -= downy - touch.position.y;
+				downy = touch.position.y;
 				// Clamped to 0..maxglobale so the row index computed in disegna stays
 				// non-negative.
-				if (offgloabale < 0f)
+				if (offglobale < 0f)
 				{
-					offgloabale = 0f;
+					offglobale = 0f;
 				}
-				if (offgloabale > maxglobale)
+				if (offglobale > maxglobale)
 				{
-					offgloabale = maxglobale;
+					offglobale = maxglobale;
 				}
 				disegna();
 			}
-			if (val.phase == TouchPhase.Ended && isdown)
+			if (touch.phase == TouchPhase.Ended && isdown)
 			{
 				isdown = false;
 				Debug.Log("rilasciato puzzle ");
@@ -278,20 +276,20 @@ public class setbarrapuzzle : MonoBehaviour
 	/// </summary>
 	public void disegna()
 	{
-		int num = 0;
-		int num2 = 0;
+		int risolti = 0;
+		int i = 0;
 		// Solved count is the number of levels with Qrisolti2 above zero.
-		for (num2 = 0; num2 < varbase.totaleLivelli; num2++)
+		for (i = 0; i < varbase.totaleLivelli; i++)
 		{
-			if (varbase.Qrisolti2[num2] > 0)
+			if (varbase.Qrisolti2[i] > 0)
 			{
-				num++;
+				risolti++;
 			}
 		}
-		txtnumsolved.text = num.ToString();
+		txtnumsolved.text = risolti.ToString();
 		// First visible level is the whole number of rows scrolled; offLocale is the leftover
 		// fraction in pixels, e.g. offset 250 with 60 px rows gives level 4 and 10 px.
-		i_start = (int)(offgloabale / (float)offery);
+		i_start = (int)(offglobale / (float)offery);
 		i_end = i_start + 11;
 		// At the end of the list fewer than 11 rows are updated; the unused rows keep their last
 		// position and contents.
@@ -299,49 +297,49 @@ public class setbarrapuzzle : MonoBehaviour
 		{
 			i_end = varbase.totaleLivelli;
 		}
-		offLocale = (int)(offgloabale - i_start * offery);
-		for (num2 = i_start; num2 < i_end; num2++)
+		offLocale = (int)(offglobale - i_start * offery);
+		for (i = i_start; i < i_end; i++)
 		{
 			// GUI y counts up from the bottom, so rows run downward from just under the top bar,
 			// moved up by offLocale.
-			text_y = Screen.height - (offy0 + (num2 - i_start + 1) * offery - offLocale);
-			Rect inset = puzzleind[num2 - i_start].pixelInset;
+			text_y = Screen.height - (offy0 + (i - i_start + 1) * offery - offLocale);
+			Rect inset = puzzleind[i - i_start].pixelInset;
 			inset.y = text_y;
-			puzzleind[num2 - i_start].pixelInset = inset;
-			Vector2 offset = txtind[num2 - i_start].pixelOffset;
+			puzzleind[i - i_start].pixelInset = inset;
+			Vector2 offset = txtind[i - i_start].pixelOffset;
 			offset.y = text_y - dimypuz / 10;
-			txtind[num2 - i_start].pixelOffset = offset;
-			offset = txtmos[num2 - i_start].pixelOffset;
+			txtind[i - i_start].pixelOffset = offset;
+			offset = txtmos[i - i_start].pixelOffset;
 			offset.y = text_y;
-			txtmos[num2 - i_start].pixelOffset = offset;
-			inset = puzzleloc[num2 - i_start].pixelInset;
+			txtmos[i - i_start].pixelOffset = offset;
+			inset = puzzleloc[i - i_start].pixelInset;
 			inset.y = text_y;
-			puzzleloc[num2 - i_start].pixelInset = inset;
-			inset = puzzleplay[num2 - i_start].pixelInset;
+			puzzleloc[i - i_start].pixelInset = inset;
+			inset = puzzleplay[i - i_start].pixelInset;
 			inset.y = text_y;
-			puzzleplay[num2 - i_start].pixelInset = inset;
+			puzzleplay[i - i_start].pixelInset = inset;
 			// Rebinds the row's play button to the level now shown in that row.
-			actiondapuzzle[num2 - i_start].codice = num2 + 1;
-			txtind[num2 - i_start].text = (num2 + 1).ToString();
+			actiondapuzzle[i - i_start].codice = i + 1;
+			txtind[i - i_start].text = (i + 1).ToString();
 			// Best score is shown only once the level has a nonzero Qptquadri.
-			if (varbase.Qptquadri[num2] > 0)
+			if (varbase.Qptquadri[i] > 0)
 			{
-				txtmos[num2 - i_start].text = varbase.Qminimi[num2].ToString();
+				txtmos[i - i_start].text = varbase.Qminimi[i].ToString();
 			}
 			else
 			{
-				txtmos[num2 - i_start].text = string.Empty;
+				txtmos[i - i_start].text = string.Empty;
 			}
 			// Zero in QUnLockquadri shows the lock image; any other value shows the play button.
-			if (varbase.QUnLockquadri[num2] == 0)
+			if (varbase.QUnLockquadri[i] == 0)
 			{
-				objpuzzleloc[num2 - i_start].SetActive(true);
-				objpuzzleplay[num2 - i_start].SetActive(false);
+				objpuzzleloc[i - i_start].SetActive(true);
+				objpuzzleplay[i - i_start].SetActive(false);
 			}
 			else
 			{
-				objpuzzleloc[num2 - i_start].SetActive(false);
-				objpuzzleplay[num2 - i_start].SetActive(true);
+				objpuzzleloc[i - i_start].SetActive(false);
+				objpuzzleplay[i - i_start].SetActive(true);
 			}
 		}
 	}
