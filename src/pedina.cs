@@ -39,8 +39,7 @@ public class pedina : MonoBehaviour {
 	public virtual void  iniziavar (){
 		latexture = (GUITexture)GetComponent("GUITexture");
 		//provo a vedere se riceve varbase
-		GameObject obj = null;
-		obj = GameObject.Find("Sfondo");
+		GameObject obj = GameObject.Find("Sfondo");
 		Ilvarbase = (varbase) obj.GetComponent("varbase");
 
 	}

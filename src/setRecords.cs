@@ -44,10 +44,9 @@ public class setrecords : MonoBehaviour
 	private varbase myvarbase;
 	public virtual void Start()
 	{
-		GameObject oMain = null;
 		// The scene must contain an object named "Sfondo" with a varbase component, or the cast
 		// fails.
-		oMain = GameObject.Find("Sfondo");
+		GameObject oMain = GameObject.Find("Sfondo");
 		myvarbase = (varbase)(oMain.GetComponent("varbase"));
 		x1 = 0;
 		x2 = Screen.width;

@@ -420,8 +420,7 @@ public class varbase : MonoBehaviour
 		// Scales 4 pixels for an 800-pixel-high screen, e.g. height 1600 gives 8. The integer
 		// division truncates.
 		varbase.oldventi = (Screen.height * 4) / 800;
-		GameObject sfondo = null;
-		sfondo = GameObject.Find("Sfondo");
+		GameObject sfondo = GameObject.Find("Sfondo");
 		varbase.myvarbase = ((varbase)sfondo.GetComponent(typeof(varbase)));
 		varbase.lesoluzioni = ((soluzioni)sfondo.GetComponent(typeof(soluzioni)));
 		varbase.varobjplayboard = GameObject.Find("playboard");
@@ -452,8 +451,7 @@ public class varbase : MonoBehaviour
 		inset.x = 0;
 		inset.y = 0;
 		texturegreat.pixelInset = inset;
-		System.Int32 i = default(System.Int32);
-		i = 0;
+		System.Int32 i = 0;
 		// Zeroed first so that any save file that does not exist leaves these arrays at 0 rather
 		// than stale values.
 		for (; (i != varbase.totaleLivelli); i++)
@@ -701,8 +699,7 @@ public class varbase : MonoBehaviour
 			varbase.disattivabottoni();
 			varbase.attivabottoniPlay();
 			varbase.myvarbase.varobjtutorial.SetActive(false);
-			GameObject basequadro = null;
-			basequadro = GameObject.Find("basequadro");
+			GameObject basequadro = GameObject.Find("basequadro");
 			varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 			varbase.myquadro.SetUpQuadro(varbase.livello);
 			// Levels with purchased help restart in help mode with the arrow shown.
@@ -735,8 +732,7 @@ public class varbase : MonoBehaviour
 		varbase.disattivabottoni();
 		varbase.attivabottoniPlay();
 		varbase.myvarbase.varobjtutorial.SetActive(false);
-		GameObject basequadro = null;
-		basequadro = GameObject.Find("basequadro");
+		GameObject basequadro = GameObject.Find("basequadro");
 		varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 		varbase.myquadro.inrestart = 1;
 		varbase.myquadro.SetUpQuadro(varbase.livello);
@@ -778,8 +774,7 @@ public class varbase : MonoBehaviour
 		varbase.disattivabottoni();
 		varbase.myvarbase.varobjpunteggio.SetActive(false);
 		varbase.myvarbase.varobjtutorial.SetActive(true);
-		GameObject basequadro = null;
-		basequadro = GameObject.Find("basequadro");
+		GameObject basequadro = GameObject.Find("basequadro");
 		varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 		varbase.livello = 0;
 		varbase.myquadro.SetUpQuadro(varbase.livello);
@@ -818,10 +813,8 @@ public class varbase : MonoBehaviour
 		varbase.varobjpuzzle.SetActive(false);
 		varbase.varobjhelp.SetActive(false);
 		varbase.disattivabottoni();
-		GameObject barrarecords = null;
-		barrarecords = GameObject.Find("barra_records");
-		setrecords records = null;
-		records = ((setrecords)barrarecords.GetComponent(typeof(setrecords)));
+		GameObject barrarecords = GameObject.Find("barra_records");
+		setrecords records = ((setrecords)barrarecords.GetComponent(typeof(setrecords)));
 		records.aggiornaweb();
 		records.aggiornaRankweb();
 	}
@@ -3125,8 +3118,7 @@ public class varbase : MonoBehaviour
 			}
 			else
 			{
-				animazione_bravo animazione = null;
-				animazione = ((animazione_bravo)varbase.varobjbravoimg.GetComponent(typeof(animazione_bravo)));
+				animazione_bravo animazione = ((animazione_bravo)varbase.varobjbravoimg.GetComponent(typeof(animazione_bravo)));
 				varbase.vartexturebravo.enabled = false;
 				animazione.startanim();
 				varbase.varobjbravoimg.SetActive(true);
@@ -3155,8 +3147,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public virtual void mettipuntibravo()
 	{
-		GUIText testo = null;
-		testo = ((GUIText)this.varobjtxtpuntivinti.GetComponent(typeof(GUIText)));
+		GUIText testo = ((GUIText)this.varobjtxtpuntivinti.GetComponent(typeof(GUIText)));
 		Vector2 offset = testo.pixelOffset;
 		offset.x = (Screen.width * 300) / 480;
 		offset.y = (Screen.width * 20) / 480;
@@ -3437,8 +3428,7 @@ public class varbase : MonoBehaviour
 		{
 			System.Int32 indice = soluzioni.indped[varbase.mossahelp];
 			System.Int32 direzione = soluzioni.dir[varbase.mossahelp];
-			pedina pezzo = null;
-			pezzo = ((pedina)varbase.myvarbase.pedine[indice].GetComponent(typeof(pedina)));
+			pedina pezzo = ((pedina)varbase.myvarbase.pedine[indice].GetComponent(typeof(pedina)));
 			GUITexture freccia = null;
 			Texture2D textura = null;
 			freccia = ((GUITexture)varbase.myvarbase.varobjfreccia1.GetComponent(typeof(GUITexture)));
@@ -3600,8 +3590,7 @@ public class varbase : MonoBehaviour
 		varbase.myvarbase.audio.Stop();
 		if (varbase.myquadro == null)
 		{
-			GameObject basequadro = null;
-			basequadro = GameObject.Find("basequadro");
+			GameObject basequadro = GameObject.Find("basequadro");
 			varbase.myquadro = ((quadro)basequadro.GetComponent(typeof(quadro)));
 		}
 		varbase.myquadro.inrestart = 1;
@@ -3705,8 +3694,7 @@ public class varbase : MonoBehaviour
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
-				string riga = null;
-				riga = reader.ReadLine();
+				string riga = reader.ReadLine();
 				varbase.videovisti = System.Int32.Parse(riga);
 				riga = reader.ReadLine();
 				varbase.totaltimegiocato = System.Int32.Parse(riga);
@@ -3763,8 +3751,7 @@ public class varbase : MonoBehaviour
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
-				string riga = null;
-				riga = reader.ReadLine();
+				string riga = reader.ReadLine();
 				varbase.fattoquadro0 = System.Int32.Parse(riga);
 				reader.Close();
 			}
@@ -3801,8 +3788,7 @@ public class varbase : MonoBehaviour
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
-				string riga = null;
-				riga = reader.ReadLine();
+				string riga = reader.ReadLine();
 				varbase.coppeplayer = System.Int32.Parse(riga);
 				riga = reader.ReadLine();
 				varbase.stelleplayer = System.Int32.Parse(riga);
@@ -3970,8 +3956,7 @@ public class varbase : MonoBehaviour
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
-				string riga = null;
-				riga = reader.ReadLine();
+				string riga = reader.ReadLine();
 				varbase.diamanti = System.Int32.Parse(riga);
 				System.Int32 i;
 				for (i = 0; (i < varbase.totaleLivelli); i++)
@@ -4142,8 +4127,7 @@ public class varbase : MonoBehaviour
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
-				string riga = null;
-				riga = reader.ReadLine();
+				string riga = reader.ReadLine();
 				varbase.NomePlayer = riga;
 				UnityEngine.MonoBehaviour.print(" My Name -----------------------------" + varbase.NomePlayer);
 				riga = reader.ReadLine();
