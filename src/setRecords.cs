@@ -59,35 +59,23 @@ public class setrecords : MonoBehaviour
 		inset.x = x1;
 		inset.y = y1;
 		guiTexture.pixelInset = inset;
+		// Each of the four inspector arrays must hold 11 assigned objects: ten list rows plus
+		// one player row.
+		for (int i = 0; i < 11; i++)
 		{
-			int i = default(int);
-			// Each of the four inspector arrays must hold 11 assigned objects: ten list rows plus
-			// one player row.
-			for (i = 0; i < (11); i++)
-			{
-				txtind[i] = (GUIText)(objtxtind[i].GetComponent("GUIText"));
-			}
+			txtind[i] = (GUIText)(objtxtind[i].GetComponent("GUIText"));
 		}
+		for (int i = 0; i < 11; i++)
 		{
-			int i = default(int);
-			for (i = 0; i < (11); i++)
-			{
-				txtnomi[i] = (GUIText)(objtxtnomi[i].GetComponent("GUIText"));
-			}
+			txtnomi[i] = (GUIText)(objtxtnomi[i].GetComponent("GUIText"));
 		}
+		for (int i = 0; i < 11; i++)
 		{
-			int i = default(int);
-			for (i = 0; i < (11); i++)
-			{
-				txtquadri[i] = (GUIText)(objtxtquadri[i].GetComponent("GUIText"));
-			}
+			txtquadri[i] = (GUIText)(objtxtquadri[i].GetComponent("GUIText"));
 		}
+		for (int i = 0; i < 11; i++)
 		{
-			int i = default(int);
-			for (i = 0; i < (11); i++)
-			{
-				txtpunti[i] = (GUIText)(objtxtpunti[i].GetComponent("GUIText"));
-			}
+			txtpunti[i] = (GUIText)(objtxtpunti[i].GetComponent("GUIText"));
 		}
 		txtplease = (GUIText)(objtxtplease.GetComponent("GUIText"));
 		// This has the same height as the header band, so the rows start just below it.
@@ -193,48 +181,44 @@ public class setrecords : MonoBehaviour
 		objtxtGrNomi.SetActive(true);
 		objtxtGrQ.SetActive(true);
 		objtxtGrPunti.SetActive(true);
+		int fsice = h1rec / 2;
+		// Only slots 0-9 are filled here; slot 10 is kept for the player's own row in
+		// disegna2.
+		for (int i = 0; i < 10; i++)
 		{
-			int i = default(int);
-			int fsice;
-			fsice = h1rec / 2;
-			// Only slots 0-9 are filled here; slot 10 is kept for the player's own row in
-			// disegna2.
-			for (i = 0; i < (10); i++)
-			{
-				txtind[i].fontSize = fsice;
-				txtnomi[i].fontSize = fsice;
-				// The count column uses four fifths of the row font size.
-				txtquadri[i].fontSize = fsice * 4 / 5;
-				txtpunti[i].fontSize = fsice;
-				// Row i sits i + 1 row heights below the header. With h1rec 60 on an 800 px
-				// screen, the first row is at 800 - 60 - 80 = 660.
-				text_y = Screen.height - h1rec * (i + 1) - htOffy0;
-				text_x = offx0;
-				Vector2 offset = txtind[i].pixelOffset;
-				offset.x = text_x;
-				offset.y = text_y;
-				txtind[i].pixelOffset = offset;
-				// The rank column shows 1-based positions.
-				txtind[i].text = (i + 1).ToString();
-				text_x = offx1;
-				offset = txtnomi[i].pixelOffset;
-				offset.x = text_x;
-				offset.y = text_y;
-				txtnomi[i].pixelOffset = offset;
-				txtnomi[i].text = varbase.RecordsName[i];
-				text_x = offxq;
-				offset = txtquadri[i].pixelOffset;
-				offset.x = text_x;
-				offset.y = text_y;
-				txtquadri[i].pixelOffset = offset;
-				txtquadri[i].text = varbase.RecordsQuadri[i];
-				text_x = offx2;
-				offset = txtpunti[i].pixelOffset;
-				offset.x = text_x;
-				offset.y = text_y;
-				txtpunti[i].pixelOffset = offset;
-				txtpunti[i].text = varbase.RecordsValue[i];
-			}
+			txtind[i].fontSize = fsice;
+			txtnomi[i].fontSize = fsice;
+			// The count column uses four fifths of the row font size.
+			txtquadri[i].fontSize = fsice * 4 / 5;
+			txtpunti[i].fontSize = fsice;
+			// Row i sits i + 1 row heights below the header. With h1rec 60 on an 800 px
+			// screen, the first row is at 800 - 60 - 80 = 660.
+			text_y = Screen.height - h1rec * (i + 1) - htOffy0;
+			text_x = offx0;
+			Vector2 offset = txtind[i].pixelOffset;
+			offset.x = text_x;
+			offset.y = text_y;
+			txtind[i].pixelOffset = offset;
+			// The rank column shows 1-based positions.
+			txtind[i].text = (i + 1).ToString();
+			text_x = offx1;
+			offset = txtnomi[i].pixelOffset;
+			offset.x = text_x;
+			offset.y = text_y;
+			txtnomi[i].pixelOffset = offset;
+			txtnomi[i].text = varbase.RecordsName[i];
+			text_x = offxq;
+			offset = txtquadri[i].pixelOffset;
+			offset.x = text_x;
+			offset.y = text_y;
+			txtquadri[i].pixelOffset = offset;
+			txtquadri[i].text = varbase.RecordsQuadri[i];
+			text_x = offx2;
+			offset = txtpunti[i].pixelOffset;
+			offset.x = text_x;
+			offset.y = text_y;
+			txtpunti[i].pixelOffset = offset;
+			txtpunti[i].text = varbase.RecordsValue[i];
 		}
 	}
 	
@@ -285,18 +269,14 @@ public class setrecords : MonoBehaviour
 		offset.x = text_x;
 		offset.y = text_y;
 		txtquadri[10].pixelOffset = offset;
-		int sommaQ;
-		sommaQ = 0;
+		int sommaQ = 0;
+		// This counts the levels with a positive Qrisolti2 value; it does not add up the
+		// values themselves.
+		for (int x = 0; x < varbase.totaleLivelli; x++)
 		{
-			int x = default(int);
-			// This counts the levels with a positive Qrisolti2 value; it does not add up the
-			// values themselves.
-			for (x = 0; x < varbase.totaleLivelli; x++)
+			if (varbase.Qrisolti2[x] > 0)
 			{
-				if (varbase.Qrisolti2[x] > 0)
-				{
-					sommaQ++;
-				}
+				sommaQ++;
 			}
 		}
 		txtquadri[10].text = sommaQ.ToString();
