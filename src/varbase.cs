@@ -336,7 +336,7 @@ public class varbase : MonoBehaviour
 				// From the helpme page (6) it returns to play only when its back button is shown.
 				// Every other phase goes to the menu, except puzzles (5) opened from play, which
 				// goes back to play.
-				System.Int32 fase = varbase.fasegioco;
+				int fase = varbase.fasegioco;
 				if (fase == 0)
 				{
 					if (this.intestexit)
@@ -451,7 +451,7 @@ public class varbase : MonoBehaviour
 		inset.x = 0;
 		inset.y = 0;
 		texturegreat.pixelInset = inset;
-		System.Int32 i = 0;
+		int i = 0;
 		// Zeroed first so that any save file that does not exist leaves these arrays at 0 rather
 		// than stale values.
 		for (; (i != varbase.totaleLivelli); i++)
@@ -500,7 +500,7 @@ public class varbase : MonoBehaviour
 	/// Codes 1-9 map to fixed event names, each labelled with the current level. Other codes are
 	/// only printed. Nothing is sent when offline or when no tracker is assigned.
 	/// </summary>
-	public virtual void mandaanalisi(System.Int32 cod, System.Int32 later)
+	public virtual void mandaanalisi(int cod, int later)
 	{
 		UnityEngine.MonoBehaviour.print("Manda analytics " + cod);
 		if (((!this.intestanalytics && varbase.connesso) && varbase.myvarbase.googleAnalytics))
@@ -889,9 +889,9 @@ public class varbase : MonoBehaviour
 	/// Reference minimum move count per level index 0..70, used by the hint grant. Any index
 	/// outside that range gives 0.
 	/// </summary>
-	public static System.Int32 GiveMosse(System.Int32 numpan)
+	public static int GiveMosse(int numpan)
 	{
-		System.Int32 mosse = 0;
+		int mosse = 0;
 		if (numpan == 0)
 		{
 			mosse = 6;
@@ -1191,18 +1191,18 @@ public class varbase : MonoBehaviour
 	/// would enter is listed as empty. The counter tallies matches across all empties, so two
 	/// empties at different required cells together give libera.
 	/// </summary>
-	public static bool LiberaSx(System.Int32 indselezionata)
+	public static bool LiberaSx(int indselezionata)
 	{
 		bool libera = false;
 		pedina vuota = null;
-		System.Int32 contate = 0;
-		System.Int32 i;
+		int contate = 0;
+		int i;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
 		if (sel == null)
 		{
 			UnityEngine.MonoBehaviour.print("Test nullo");
 		}
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		// Types one row high (1, 2, 5) need a single empty cell to the left. Two-row types need
 		// both left cells, and the cell offsets differ per shape.
 		if (tipo == 1 || tipo == 2 || tipo == 5)
@@ -1292,15 +1292,15 @@ public class varbase : MonoBehaviour
 	/// Only one-row types can slide two or three cells at once. The other types always return false
 	/// here.
 	/// </summary>
-	public static bool LiberaSxSx(System.Int32 indselezionata)
+	public static bool LiberaSxSx(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1324,15 +1324,15 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaSxSxSx(System.Int32 indselezionata)
+	public static bool LiberaSxSxSx(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1360,14 +1360,14 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaDx(System.Int32 indselezionata)
+	public static bool LiberaDx(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1381,8 +1381,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1404,8 +1404,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4 || tipo == 9)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1427,8 +1427,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1450,7 +1450,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1464,7 +1464,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1478,8 +1478,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 7)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1501,8 +1501,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 8)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1526,15 +1526,15 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaDxDx(System.Int32 indselezionata)
+	public static bool LiberaDxDx(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1556,8 +1556,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1579,8 +1579,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1604,15 +1604,15 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaDxDxDx(System.Int32 indselezionata)
+	public static bool LiberaDxDxDx(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1638,8 +1638,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1665,8 +1665,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1694,14 +1694,14 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaDown(System.Int32 indselezionata)
+	public static bool LiberaDown(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1 || tipo == 3)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1715,8 +1715,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1738,8 +1738,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4 || tipo == 7 || tipo == 9)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1761,8 +1761,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1788,8 +1788,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1811,8 +1811,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 8)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1840,15 +1840,15 @@ public class varbase : MonoBehaviour
 	/// Only one-column types 1 and 3 can slide several cells vertically. The other types return
 	/// false.
 	/// </summary>
-	public static bool LiberaDwDw(System.Int32 indselezionata)
+	public static bool LiberaDwDw(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1 || tipo == 3)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1872,15 +1872,15 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaDwDwDw(System.Int32 indselezionata)
+	public static bool LiberaDwDwDw(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1 || tipo == 3)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1908,14 +1908,14 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaUp(System.Int32 indselezionata)
+	public static bool LiberaUp(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1929,8 +1929,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1952,7 +1952,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1966,8 +1966,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4 || tipo == 8)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -1989,8 +1989,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2016,8 +2016,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2039,8 +2039,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 7)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2062,8 +2062,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 9)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2087,15 +2087,15 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaUpUp(System.Int32 indselezionata)
+	public static bool LiberaUpUp(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2117,8 +2117,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2142,15 +2142,15 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static bool LiberaUpUpUp(System.Int32 indselezionata)
+	public static bool LiberaUpUpUp(int indselezionata)
 	{
 		bool libera = false;
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2176,8 +2176,8 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 contate = 0;
-			System.Int32 i;
+			int contate = 0;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2211,17 +2211,17 @@ public class varbase : MonoBehaviour
 	/// because their tests use the piece's old position. The piece count is unchanged, so numvuote
 	/// empties always remain.
 	/// </summary>
-	public static void SpostaPedSx(System.Int32 indselezionata)
+	public static void SpostaPedSx(int indselezionata)
 	{
 		if (varbase.risolto)
 		{
 			return;
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2236,7 +2236,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2251,7 +2251,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2271,7 +2271,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2291,7 +2291,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2306,7 +2306,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2326,7 +2326,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 7)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2346,7 +2346,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 8)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2366,7 +2366,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 9)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2393,17 +2393,17 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static void SpostaPedDx(System.Int32 indselezionata)
+	public static void SpostaPedDx(int indselezionata)
 	{
 		if (varbase.risolto)
 		{
 			return;
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2418,7 +2418,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2433,7 +2433,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2453,7 +2453,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2473,7 +2473,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2488,7 +2488,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2508,7 +2508,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 7)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2528,7 +2528,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 8)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2548,7 +2548,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 9)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2573,17 +2573,17 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static void SpostaPedDown(System.Int32 indselezionata)
+	public static void SpostaPedDown(int indselezionata)
 	{
 		if (varbase.risolto)
 		{
 			return;
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2598,7 +2598,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2618,7 +2618,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2633,7 +2633,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2653,7 +2653,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2678,7 +2678,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2698,7 +2698,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 7)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2718,7 +2718,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 8)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2738,7 +2738,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 9)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2763,17 +2763,17 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static void SpostaPedUp(System.Int32 indselezionata)
+	public static void SpostaPedUp(int indselezionata)
 	{
 		if (varbase.risolto)
 		{
 			return;
 		}
 		pedina sel = ((pedina)varbase.myvarbase.pedine[indselezionata].GetComponent(typeof(pedina)));
-		System.Int32 tipo = sel.tipo;
+		int tipo = sel.tipo;
 		if (tipo == 1)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2788,7 +2788,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 2)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2808,7 +2808,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 3)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2823,7 +2823,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 4)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2843,7 +2843,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 5)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2868,7 +2868,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 6)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2888,7 +2888,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 7)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2908,7 +2908,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 8)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2928,7 +2928,7 @@ public class varbase : MonoBehaviour
 		}
 		else if (tipo == 9)
 		{
-			System.Int32 i;
+			int i;
 			i = 0;
 			while ((i != varbase.numvuote))
 			{
@@ -2974,7 +2974,7 @@ public class varbase : MonoBehaviour
 	{
 		bool risoltoora = false;
 		pedina vincente = ((pedina)varbase.myvarbase.pedine[varbase.pedwinner].GetComponent(typeof(pedina)));
-		System.Int32 posy = vincente.posy;
+		int posy = vincente.posy;
 		if (vincente.tipo == 6)
 		{
 			posy--;
@@ -2996,7 +2996,7 @@ public class varbase : MonoBehaviour
 	public static bool cambiataposizionequadro()
 	{
 		bool cambiata = false;
-		System.Int32 i;
+		int i;
 		i = 0;
 		pedina pezzo = null;
 		i = 0;
@@ -3056,7 +3056,7 @@ public class varbase : MonoBehaviour
 		varbase.lastlivello = varbase.livello;
 		varbase.oldcontamosse = varbase.contamosse;
 		pedina pezzo = null;
-		System.Int32 i;
+		int i;
 		i = 0;
 		while ((i != 16))
 		{
@@ -3161,11 +3161,11 @@ public class varbase : MonoBehaviour
 	/// Width in cells by type: 1 and 3 are 1, 5 is 3, and the others are 2. dimyvincente gives
 	/// height 1 for types 1, 2 and 5, and 2 otherwise.
 	/// </summary>
-	public static System.Int32 dimxvincente()
+	public static int dimxvincente()
 	{
-		System.Int32 dimx = 1;
+		int dimx = 1;
 		pedina vincente = ((pedina)varbase.myvarbase.pedine[varbase.pedwinner].GetComponent(typeof(pedina)));
-		System.Int32 tipo = vincente.tipo;
+		int tipo = vincente.tipo;
 		if (tipo == 1 || tipo == 3)
 		{
 			dimx = 1;
@@ -3182,11 +3182,11 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static System.Int32 dimyvincente()
+	public static int dimyvincente()
 	{
-		System.Int32 dimy = 1;
+		int dimy = 1;
 		pedina vincente = ((pedina)varbase.myvarbase.pedine[varbase.pedwinner].GetComponent(typeof(pedina)));
-		System.Int32 tipo = vincente.tipo;
+		int tipo = vincente.tipo;
 		if (tipo == 1 || tipo == 2 || tipo == 5)
 		{
 			dimy = 1;
@@ -3203,9 +3203,9 @@ public class varbase : MonoBehaviour
 	/// Same formula as settaminmaxcoppe, but qq is the zero-based slot, so level qq+1 is used. For
 	/// example, qq 4 gives 600 before deductions.
 	/// </summary>
-	public static System.Int32 maxcoppequadroFunc(System.Int32 qq)
+	public static int maxcoppequadroFunc(int qq)
 	{
-		System.Int32 coppe = 0;
+		int coppe = 0;
 		if (varbase.Qrisolti2[qq] == 0)
 		{
 			coppe = 400 + ((qq + 1) * 40);
@@ -3221,7 +3221,7 @@ public class varbase : MonoBehaviour
 	/// <summary>
 	/// Empty for unsolved levels; otherwise the best move count.
 	/// </summary>
-	public static string ptsolvedpotenziali(System.Int32 qq)
+	public static string ptsolvedpotenziali(int qq)
 	{
 		string testo = string.Empty;
 		if (varbase.Qrisolti2[qq] == 0)
@@ -3286,8 +3286,8 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void aproalmeno10quadri()
 	{
-		System.Int32 daaprire = 1;
-		System.Int32 i;
+		int daaprire = 1;
+		int i;
 		i = 0;
 		while ((i != varbase.totaleLivelli))
 		{
@@ -3310,13 +3310,13 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void ImpostaPosPlayer(string parametro)
 	{
-		varbase.PosRecordPlayerInt = System.Int32.Parse(parametro);
+		varbase.PosRecordPlayerInt = int.Parse(parametro);
 	}
 
 	
 	public static void svuotaleaderboard()
 	{
-		System.Int32 i;
+		int i;
 		i = 0;
 		while ((i < 20))
 		{
@@ -3337,7 +3337,7 @@ public class varbase : MonoBehaviour
 	public static void ImpostaIrecords(string parametro)
 	{
 		string[] righe = parametro.Split(new char[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
-		System.Int32 i;
+		int i;
 		i = 0;
 		while ((i < 10))
 		{
@@ -3383,10 +3383,10 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static System.Int32 intsbloccati()
+	public static int intsbloccati()
 	{
-		System.Int32 sbloccati = 0;
-		System.Int32 i;
+		int sbloccati = 0;
+		int i;
 		i = 0;
 		while ((i != varbase.totaleLivelli))
 		{
@@ -3400,10 +3400,10 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static System.Int32 intrisolti()
+	public static int intrisolti()
 	{
-		System.Int32 risolti = 0;
-		System.Int32 i;
+		int risolti = 0;
+		int i;
 		i = 0;
 		while ((i != varbase.totaleLivelli))
 		{
@@ -3426,8 +3426,8 @@ public class varbase : MonoBehaviour
 	{
 		if (varbase.mossahelp < soluzioni.nummosse)
 		{
-			System.Int32 indice = soluzioni.indped[varbase.mossahelp];
-			System.Int32 direzione = soluzioni.dir[varbase.mossahelp];
+			int indice = soluzioni.indped[varbase.mossahelp];
+			int direzione = soluzioni.dir[varbase.mossahelp];
 			pedina pezzo = ((pedina)varbase.myvarbase.pedine[indice].GetComponent(typeof(pedina)));
 			GUITexture freccia = null;
 			Texture2D textura = null;
@@ -3500,8 +3500,8 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void eseguomossahelp()
 	{
-		System.Int32 indice = soluzioni.indped[varbase.mossahelp];
-		System.Int32 direzione = soluzioni.dir[varbase.mossahelp];
+		int indice = soluzioni.indped[varbase.mossahelp];
+		int direzione = soluzioni.dir[varbase.mossahelp];
 		if (direzione == 1)
 		{
 			varbase.SpostaPedDx(indice);
@@ -3536,9 +3536,9 @@ public class varbase : MonoBehaviour
 	/// Example: level 5, first solve, numMinmosse 9, 18 moves gives param 1-(9/45) = 0.8. Then 250
 	/// + 350*0.8 = 530. Negative results are clamped to 0.
 	/// </summary>
-	public static System.Int32 potenzialicoppe()
+	public static int potenzialicoppe()
 	{
-		System.Int32 coppe = 0;
+		int coppe = 0;
 		float param = parambarramosseconoffset();
 		coppe = (int)(varbase.mincoppequadro + ((varbase.maxcoppequadro - varbase.mincoppequadro) * param));
 		if (coppe < 0)
@@ -3657,12 +3657,11 @@ public class varbase : MonoBehaviour
 	public static void salvainfoanalytics()
 	{
 		varbase.timesalvataggio = System.DateTime.Now;
-		System.Int32 minuti = (System.Int32)(System.DateTime.Now - varbase.timeapertura).TotalMinutes;
+		int minuti = (int)(System.DateTime.Now - varbase.timeapertura).TotalMinutes;
 		varbase.totaltimegiocato += minuti;
 		varbase.timeapertura = System.DateTime.Now;
-		System.Int32 oggi = System.DateTime.Now.DayOfYear;
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/AN.txt";
+		int oggi = System.DateTime.Now.DayOfYear;
+		string percorso = Application.persistentDataPath + "/AN.txt";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -3687,36 +3686,35 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void apriinfoanalytics()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/AN.txt";
+		string percorso = Application.persistentDataPath + "/AN.txt";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = reader.ReadLine();
-				varbase.videovisti = System.Int32.Parse(riga);
+				varbase.videovisti = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.totaltimegiocato = System.Int32.Parse(riga);
+				varbase.totaltimegiocato = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.giornigiocati = System.Int32.Parse(riga);
+				varbase.giornigiocati = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.partiteiniziate = System.Int32.Parse(riga);
+				varbase.partiteiniziate = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.interstizialvisti = System.Int32.Parse(riga);
+				varbase.interstizialvisti = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.fbshared = System.Int32.Parse(riga);
+				varbase.fbshared = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.lastdayplayed = System.Int32.Parse(riga);
+				varbase.lastdayplayed = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.dayshare = System.Int32.Parse(riga);
+				varbase.dayshare = int.Parse(riga);
 				reader.Close();
 			}
 		}
 		// Counts a new day whenever the saved day-of-year differs. With no file, lastdayplayed is
 		// 0 and the first run counts. dayshare starts at 400, which no DayOfYear equals, so
 		// sharing is allowed on a first run.
-		System.Int32 oggi = System.DateTime.Now.DayOfYear;
+		int oggi = System.DateTime.Now.DayOfYear;
 		if (oggi != varbase.lastdayplayed)
 		{
 			varbase.giornigiocati++;
@@ -3730,8 +3728,7 @@ public class varbase : MonoBehaviour
 	
 	public static void salvastart0()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/S0.txt";
+		string percorso = Application.persistentDataPath + "/S0.txt";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -3744,15 +3741,14 @@ public class varbase : MonoBehaviour
 	
 	public static void apristart0()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/S0.txt";
+		string percorso = Application.persistentDataPath + "/S0.txt";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = reader.ReadLine();
-				varbase.fattoquadro0 = System.Int32.Parse(riga);
+				varbase.fattoquadro0 = int.Parse(riga);
 				reader.Close();
 			}
 		}
@@ -3765,8 +3761,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void salvapunti()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/basic";
+		string percorso = Application.persistentDataPath + "/basic";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -3781,19 +3776,18 @@ public class varbase : MonoBehaviour
 	
 	public static void apripunti()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/basic";
+		string percorso = Application.persistentDataPath + "/basic";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = reader.ReadLine();
-				varbase.coppeplayer = System.Int32.Parse(riga);
+				varbase.coppeplayer = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.stelleplayer = System.Int32.Parse(riga);
+				varbase.stelleplayer = int.Parse(riga);
 				riga = reader.ReadLine();
-				varbase.livello = System.Int32.Parse(riga);
+				varbase.livello = int.Parse(riga);
 				reader.Close();
 			}
 		}
@@ -3806,12 +3800,11 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void salvarisolti()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/A";
+		string percorso = Application.persistentDataPath + "/A";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			System.Int32 i;
+			int i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
 				writer.WriteLine(varbase.Qrisolti2[i].ToString());
@@ -3824,19 +3817,18 @@ public class varbase : MonoBehaviour
 	
 	public static void apririsolti()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/A";
+		string percorso = Application.persistentDataPath + "/A";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = null;
-				System.Int32 i;
+				int i;
 				for (i = 0; (i < varbase.totaleLivelli); i++)
 				{
 					riga = reader.ReadLine();
-					varbase.Qrisolti2[i] = System.Int32.Parse(riga);
+					varbase.Qrisolti2[i] = int.Parse(riga);
 				}
 				reader.Close();
 			}
@@ -3846,12 +3838,11 @@ public class varbase : MonoBehaviour
 	
 	public static void salvasbloccati()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/K";
+		string percorso = Application.persistentDataPath + "/K";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			System.Int32 i;
+			int i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
 				writer.WriteLine(varbase.QUnLockquadri[i].ToString());
@@ -3864,19 +3855,18 @@ public class varbase : MonoBehaviour
 	
 	public static void aprisbloccati()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/K";
+		string percorso = Application.persistentDataPath + "/K";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = null;
-				System.Int32 i;
+				int i;
 				for (i = 0; (i < varbase.totaleLivelli); i++)
 				{
 					riga = reader.ReadLine();
-					varbase.QUnLockquadri[i] = System.Int32.Parse(riga);
+					varbase.QUnLockquadri[i] = int.Parse(riga);
 				}
 				reader.Close();
 			}
@@ -3886,12 +3876,11 @@ public class varbase : MonoBehaviour
 	
 	public static void salvaminimi()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/B";
+		string percorso = Application.persistentDataPath + "/B";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			System.Int32 i;
+			int i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
 				writer.WriteLine(varbase.Qminimi[i].ToString());
@@ -3904,19 +3893,18 @@ public class varbase : MonoBehaviour
 	
 	public static void apriminimi()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/B";
+		string percorso = Application.persistentDataPath + "/B";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = null;
-				System.Int32 i;
+				int i;
 				for (i = 0; (i < varbase.totaleLivelli); i++)
 				{
 					riga = reader.ReadLine();
-					varbase.Qminimi[i] = System.Int32.Parse(riga);
+					varbase.Qminimi[i] = int.Parse(riga);
 				}
 				reader.Close();
 			}
@@ -3930,13 +3918,12 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void salvahelpizzati()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/H";
+		string percorso = Application.persistentDataPath + "/H";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 			writer.WriteLine(varbase.diamanti.ToString());
-			System.Int32 i;
+			int i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
 				writer.WriteLine(varbase.QHelpizzati[i].ToString());
@@ -3949,20 +3936,19 @@ public class varbase : MonoBehaviour
 	
 	public static void aprihelpizzati()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/H";
+		string percorso = Application.persistentDataPath + "/H";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = reader.ReadLine();
-				varbase.diamanti = System.Int32.Parse(riga);
-				System.Int32 i;
+				varbase.diamanti = int.Parse(riga);
+				int i;
 				for (i = 0; (i < varbase.totaleLivelli); i++)
 				{
 					riga = reader.ReadLine();
-					varbase.QHelpizzati[i] = System.Int32.Parse(riga);
+					varbase.QHelpizzati[i] = int.Parse(riga);
 					if (varbase.QHelpizzati[i] > 0)
 					{
 						UnityEngine.MonoBehaviour.print("HELPDE  " + i + "  " + varbase.QHelpizzati[i] + "     --------------------------");
@@ -3976,12 +3962,11 @@ public class varbase : MonoBehaviour
 	
 	public static void salvaptqiadri()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/C";
+		string percorso = Application.persistentDataPath + "/C";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
-			System.Int32 i;
+			int i;
 			for (i = 0; (i < varbase.totaleLivelli); i++)
 			{
 				writer.WriteLine(varbase.Qptquadri[i].ToString());
@@ -3994,19 +3979,18 @@ public class varbase : MonoBehaviour
 	
 	public static void apriptqiadri()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/C";
+		string percorso = Application.persistentDataPath + "/C";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = null;
-				System.Int32 i;
+				int i;
 				for (i = 0; (i < varbase.totaleLivelli); i++)
 				{
 					riga = reader.ReadLine();
-					varbase.Qptquadri[i] = System.Int32.Parse(riga);
+					varbase.Qptquadri[i] = int.Parse(riga);
 				}
 				reader.Close();
 			}
@@ -4023,20 +4007,19 @@ public class varbase : MonoBehaviour
 		pedina pezzo = null;
 		if (varbase.contamosse > 0)
 		{
-			string percorso = string.Empty;
-			percorso = Application.persistentDataPath + "/D";
+			string percorso = Application.persistentDataPath + "/D";
 			if (percorso != string.Empty)
 			{
 				System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
 				writer.WriteLine(varbase.contamosse.ToString());
-				System.Int32 i;
+				int i;
 				for (i = 0; (i < 16); i++)
 				{
 					pezzo = ((pedina)varbase.myvarbase.pedine[i].GetComponent(typeof(pedina)));
 					writer.WriteLine(pezzo.posx.ToString());
 					writer.WriteLine(pezzo.posy.ToString());
 				}
-				System.Int32 j;
+				int j;
 				for (j = 0; (j < 3); j++)
 				{
 					pezzo = ((pedina)varbase.myvarbase.posV[j].GetComponent(typeof(pedina)));
@@ -4054,12 +4037,11 @@ public class varbase : MonoBehaviour
 	/// Restores only when lastlivello equals the current level. Otherwise, or when no file exists,
 	/// it returns false and nothing changes.
 	/// </summary>
-	public static System.Boolean apriultimapos()
+	public static bool apriultimapos()
 	{
 		pedina pezzo = null;
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/D";
-		System.Boolean caricata = default(System.Boolean);
+		string percorso = Application.persistentDataPath + "/D";
+		bool caricata = false;
 		if (System.IO.File.Exists(percorso))
 		{
 			caricata = false;
@@ -4070,26 +4052,26 @@ public class varbase : MonoBehaviour
 				if (reader != null)
 				{
 					riga = reader.ReadLine();
-					varbase.contamosse = System.Int32.Parse(riga);
+					varbase.contamosse = int.Parse(riga);
 					caricata = true;
-					System.Int32 i = 0;
+					int i = 0;
 					while ((i < 16))
 					{
 						pezzo = ((pedina)varbase.myvarbase.pedine[i].GetComponent(typeof(pedina)));
 						riga = reader.ReadLine();
-						pezzo.posx = System.Int32.Parse(riga);
+						pezzo.posx = int.Parse(riga);
 						riga = reader.ReadLine();
-						pezzo.posy = System.Int32.Parse(riga);
+						pezzo.posy = int.Parse(riga);
 						i++;
 					}
-					System.Int32 j = 0;
+					int j = 0;
 					while ((j < 3))
 					{
 						pezzo = ((pedina)varbase.myvarbase.posV[j].GetComponent(typeof(pedina)));
 						riga = reader.ReadLine();
-						pezzo.posx = System.Int32.Parse(riga);
+						pezzo.posx = int.Parse(riga);
 						riga = reader.ReadLine();
-						pezzo.posy = System.Int32.Parse(riga);
+						pezzo.posy = int.Parse(riga);
 						j++;
 					}
 					reader.Close();
@@ -4105,8 +4087,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void salvainfoplayer()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/infoP";
+		string percorso = Application.persistentDataPath + "/infoP";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -4120,8 +4101,7 @@ public class varbase : MonoBehaviour
 	
 	public static void apriinfoplayer()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/infoP";
+		string percorso = Application.persistentDataPath + "/infoP";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
@@ -4143,8 +4123,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static void salvasound()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/Sn";
+		string percorso = Application.persistentDataPath + "/Sn";
 		if (percorso != string.Empty)
 		{
 			System.IO.StreamWriter writer = new System.IO.StreamWriter(percorso);
@@ -4164,18 +4143,17 @@ public class varbase : MonoBehaviour
 	
 	public static void aprisound()
 	{
-		string percorso = string.Empty;
-		percorso = Application.persistentDataPath + "/Sn";
+		string percorso = Application.persistentDataPath + "/Sn";
 		if (System.IO.File.Exists(percorso))
 		{
 			System.IO.StreamReader reader = new System.IO.StreamReader(percorso);
 			if (reader != null)
 			{
 				string riga = null;
-				System.Int32 modo;
-				modo = default(System.Int32);
+				int modo;
+				modo = 0;
 				riga = reader.ReadLine();
-				modo = System.Int32.Parse(riga);
+				modo = int.Parse(riga);
 				varbase.impostasolosound(modo);
 				reader.Close();
 			}
@@ -4192,7 +4170,7 @@ public class varbase : MonoBehaviour
 		if (varbase.connesso)
 		{
 			UnityEngine.MonoBehaviour.print("Set my score");
-			System.Int32 quadririsoltiora = varbase.intrisolti();
+			int quadririsoltiora = varbase.intrisolti();
 			UnityEngine.MonoBehaviour.print("Set my score risolti = " + quadririsoltiora);
 			string strname = "?name=" + UnityEngine.WWW.EscapeURL(varbase.NomePlayer ?? string.Empty);
 			string strsco = "&score=" + varbase.coppeplayer;
@@ -4282,9 +4260,9 @@ public class varbase : MonoBehaviour
 	/// Hint moves granted per purchase: one fifth of the level's reference moves, clamped to 5..10.
 	/// For example, 26 moves gives 5 and 119 moves gives 10.
 	/// </summary>
-	public static System.Int32 numhelpmetogive()
+	public static int numhelpmetogive()
 	{
-		System.Int32 numero = varbase.GiveMosse(varbase.livello) / 5;
+		int numero = varbase.GiveMosse(varbase.livello) / 5;
 		if (numero < 5)
 		{
 			numero = 5;
@@ -4301,7 +4279,7 @@ public class varbase : MonoBehaviour
 	/// Blocks the calling thread until the request completes or fails. Any exception counts as
 	/// offline.
 	/// </summary>
-	public static System.Boolean CheckForInternetConnection()
+	public static bool CheckForInternetConnection()
 	{
 		System.Net.WebClient webClient = null;
 		System.IO.Stream stream = null;
@@ -4329,7 +4307,7 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static void impostasolosound(System.Int32 modo)
+	public static void impostasolosound(int modo)
 	{
 		if (modo == 1)
 		{
@@ -4350,7 +4328,7 @@ public class varbase : MonoBehaviour
 	/// Ignored while the solved bar is visible. Unlike impostasolosound, which is used when
 	/// loading, this also saves the setting.
 	/// </summary>
-	public static void impostasound(System.Int32 modo)
+	public static void impostasound(int modo)
 	{
 		if (varbase.myvarbase.varobjbarrasolved.activeSelf)
 		{
