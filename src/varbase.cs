@@ -3243,7 +3243,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static float parambarramosse()
 	{
-		float param = (float)0;
+		float param = 0f;
 		if (varbase.livello > 0)
 		{
 			if (varbase.Qrisolti2[varbase.livello - 1] == 0)
@@ -3265,7 +3265,7 @@ public class varbase : MonoBehaviour
 	
 	public static float parambarracoppe()
 	{
-		float param = (float)0;
+		float param = 0f;
 		if (varbase.maxcoppequadro > 0)
 		{
 			param = varbase.potenzialicoppe() / (varbase.maxcoppequadro * 1f);
@@ -3556,7 +3556,7 @@ public class varbase : MonoBehaviour
 	/// </summary>
 	public static float parambarramosseconoffset()
 	{
-		float param = (float)0;
+		float param = 0f;
 		if (varbase.livello > 0)
 		{
 			if (varbase.Qrisolti2[varbase.livello - 1] == 0)
@@ -3625,7 +3625,7 @@ public class varbase : MonoBehaviour
 		varbase.salvarisolti();
 		varbase.salvasbloccati();
 		varbase.salvaminimi();
-		varbase.salvaptqiadri();
+		varbase.salvaptquadri();
 		varbase.salvainfoplayer();
 		varbase.salvaultimapos();
 		varbase.salvahelpizzati();
@@ -3641,7 +3641,7 @@ public class varbase : MonoBehaviour
 		varbase.apririsolti();
 		varbase.aprisbloccati();
 		varbase.apriminimi();
-		varbase.apriptqiadri();
+		varbase.apriptquadri();
 		varbase.apriinfoplayer();
 		varbase.apriultimapos();
 		varbase.aprihelpizzati();
@@ -3960,7 +3960,7 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static void salvaptqiadri()
+	public static void salvaptquadri()
 	{
 		string percorso = Application.persistentDataPath + "/C";
 		if (percorso != string.Empty)
@@ -3977,7 +3977,7 @@ public class varbase : MonoBehaviour
 	}
 
 	
-	public static void apriptqiadri()
+	public static void apriptquadri()
 	{
 		string percorso = Application.persistentDataPath + "/C";
 		if (System.IO.File.Exists(percorso))
@@ -4150,8 +4150,7 @@ public class varbase : MonoBehaviour
 			if (reader != null)
 			{
 				string riga = null;
-				int modo;
-				modo = 0;
+				int modo = 0;
 				riga = reader.ReadLine();
 				modo = int.Parse(riga);
 				varbase.impostasolosound(modo);
@@ -4186,7 +4185,7 @@ public class varbase : MonoBehaviour
 			UnityEngine.MonoBehaviour.print("Lo url " + URL);
 			UnityEngine.WWW www = new UnityEngine.WWW(URL);
 			yield return www;
-			if (www.error == (string)null)
+			if (www.error == null)
 			{
 				UnityEngine.MonoBehaviour.print("Set my score FATTO");
 				varbase.ImpostaMyIndoLeader(www.text);
@@ -4213,7 +4212,7 @@ public class varbase : MonoBehaviour
 		string URL = varbase.URLAddScore + strname + stridh;
 		UnityEngine.WWW www = new UnityEngine.WWW(URL);
 		yield return www;
-		if (www.error == (string)null)
+		if (www.error == null)
 		{
 			UnityEngine.MonoBehaviour.print("Set my score FATTO");
 			varbase.ImpostaMyIndoLeader(www.text);
