@@ -236,7 +236,7 @@ public class quadro : UnityEngine.MonoBehaviour
 		x = 0;
 		for (; (x < 16); x++)
 		{
-			lapig = ((UnityEngine.GameObject)this.Ilvarbase.pedine[x]);
+			lapig = this.Ilvarbase.pedine[x];
 			lascriptpedina = ((pedina)lapig.GetComponent("pedina"));
 			lascriptpedina.setupWH(this.dimerpedx, this.dimerpedy, this.ofx, ofyofx, x);
 			lascriptpedina.risolutiva = false;
@@ -245,7 +245,7 @@ public class quadro : UnityEngine.MonoBehaviour
 		x = 0;
 		for (; (x < 3); x++)
 		{
-			lapig = ((UnityEngine.GameObject)this.Ilvarbase.posV[x]);
+			lapig = this.Ilvarbase.posV[x];
 			lascriptpedina = ((pedina)lapig.GetComponent("pedina"));
 			lascriptpedina.setupWH(this.dimerpedx, this.dimerpedy, this.ofx, ofyofx, x);
 			lascriptpedina.risolutiva = false;
@@ -255,7 +255,7 @@ public class quadro : UnityEngine.MonoBehaviour
 		this.ImpostapedineQuadro(numq);
 		// pedwinner must be below numpedine, otherwise the marked block is switched off by the
 		// loop that follows.
-		lapig = ((UnityEngine.GameObject)this.Ilvarbase.pedine[varbase.pedwinner]);
+		lapig = this.Ilvarbase.pedine[varbase.pedwinner];
 		lascriptpedina = ((pedina)lapig.GetComponent("pedina"));
 		lascriptpedina.risolutiva = true;
 		// Called after risolutiva is set, since it depends on the block being the winner.
@@ -265,24 +265,24 @@ public class quadro : UnityEngine.MonoBehaviour
 		x = 0;
 		for (; (x < varbase.numpedine); x++)
 		{
-			((UnityEngine.GameObject)this.Ilvarbase.pedine[x]).SetActive(true);
+			this.Ilvarbase.pedine[x].SetActive(true);
 		}
 		x = varbase.numpedine;
 		for (; (x < 16); x++)
 		{
-			((UnityEngine.GameObject)this.Ilvarbase.pedine[x]).SetActive(false);
+			this.Ilvarbase.pedine[x].SetActive(false);
 		}
 		// Hide all three slots first, then show only the first numvuote. Levels with 2 empty slots
 		// leave slot 2 hidden.
 		x = 0;
 		for (; (x < 3); x++)
 		{
-			((UnityEngine.GameObject)this.Ilvarbase.posV[x]).SetActive(false);
+			this.Ilvarbase.posV[x].SetActive(false);
 		}
 		x = 0;
 		for (; (x < varbase.numvuote); x++)
 		{
-			((UnityEngine.GameObject)this.Ilvarbase.posV[x]).SetActive(true);
+			this.Ilvarbase.posV[x].SetActive(true);
 		}
 		// sidesol 1 puts the exit marker along the top edge above the first column. Any other
 		// value puts it on the left edge at row posywinner, which is counted from 1.
@@ -312,33 +312,33 @@ public class quadro : UnityEngine.MonoBehaviour
 			{
 				if ((varbase.dimxvincente() == 1))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_3_3"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_3_3");
 				}
 				if ((varbase.dimxvincente() == 2))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_3_3_2"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_3_3_2");
 				}
 			}
 			else if ((x == 4))
 			{
 				if ((varbase.dimxvincente() == 1))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_1"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_1");
 				}
 				if ((varbase.dimxvincente() == 2))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_2"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_2");
 				}
 			}
 			else if ((x == 5))
 			{
 				if ((varbase.dimxvincente() == 1))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_5_1"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_5_1");
 				}
 				if ((varbase.dimxvincente() == 2))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_5_2"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_5_2");
 				}
 			}
 			else if ((x == 6))
@@ -346,16 +346,16 @@ public class quadro : UnityEngine.MonoBehaviour
 				if ((varbase.dimxvincente() == 1))
 				{
 					// Both winner widths on a 6-wide board load the same texture.
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_6_2"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_6_2");
 				}
 				if ((varbase.dimxvincente() == 2))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_6_2"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_6_2");
 				}
 			}
 			else
 			{
-				this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro"));
+				this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro");
 			}
 		}
 		else
@@ -366,18 +366,18 @@ public class quadro : UnityEngine.MonoBehaviour
 			{
 				if ((varbase.dimyvincente() == 1))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_1d"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_1d");
 				}
 				if ((varbase.dimyvincente() == 2))
 				{
 					// On a 4-tall board, a size-2 winner on row 2 has its own centred variant.
 					if ((varbase.posywinner == 2))
 					{
-						this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_2dc"));
+						this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_2dc");
 					}
 					else
 					{
-						this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_2d"));
+						this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_4_2d");
 					}
 				}
 			}
@@ -385,12 +385,12 @@ public class quadro : UnityEngine.MonoBehaviour
 			{
 				if ((varbase.dimyvincente() == 2))
 				{
-					this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_5_2d"));
+					this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro_5_2d");
 				}
 			}
 			else
 			{
-				this.locTex = ((UnityEngine.Texture2D)UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro"));
+				this.locTex = UnityEngine.Resources.Load<UnityEngine.Texture2D>("basequadro");
 			}
 		}
 		// Resources.Load returns null for a missing asset name, which would blank the board.
@@ -408,11 +408,11 @@ public class quadro : UnityEngine.MonoBehaviour
 		pedina sc;
 		if ((tipv == 0))
 		{
-			p = ((UnityEngine.GameObject)this.Ilvarbase.posV[indice]);
+			p = this.Ilvarbase.posV[indice];
 		}
 		else
 		{
-			p = ((UnityEngine.GameObject)this.Ilvarbase.pedine[indice]);
+			p = this.Ilvarbase.pedine[indice];
 		}
 		sc = ((pedina)p.GetComponent("pedina"));
 		sc.setup(a1, a2, a3);
