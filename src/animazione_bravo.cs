@@ -35,7 +35,7 @@ public class animazione_bravo : MonoBehaviour
 
 	public void riposiziona()
 	{
-		w1 = (int)((float)Screen.width * MyGUIscale);
+		w1 = (int)(Screen.width * MyGUIscale);
 		// Height is a third of the width (360:120), and the banner stays centred on the screen.
 		h1 = (w1 * 120) / 360;
 		x1 = (Screen.width - w1) / 2;

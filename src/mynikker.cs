@@ -43,7 +43,7 @@ public class mynikker : MonoBehaviour
 		style.fontSize = htxt;
 		// OnGUI runs several times a frame, so this log line prints over and over while the window
 		// is open.
-		GUI.Window(0, new Rect((float)(Screen.width / 8), (float)(Screen.height / 4), (float)((Screen.width * 3) / 4), (float)(Screen.height / 4)), new GUI.WindowFunction(settanome), "Click On Your Nick Name", style);
+		GUI.Window(0, new Rect(Screen.width / 8, Screen.height / 4, (Screen.width * 3) / 4, Screen.height / 4), settanome, "Click On Your Nick Name", style);
 	}
 
 	public void settanome(int id)
@@ -52,8 +52,8 @@ public class mynikker : MonoBehaviour
 		// OnGUI pass.
 		htxt = Screen.height / 20;
 		style.fontSize = htxt;
-		localnickname = GUI.TextField(new Rect((float)(Screen.width / 8), (float)(Screen.height / 12), (float)(Screen.width / 2), (float)(Screen.height / 16)), localnickname, style);
-		if (GUI.Button(new Rect((float)(Screen.width / 4), (float)(Screen.height / 6), (float)(Screen.width / 4), (float)htxt), "OK", style))
+		localnickname = GUI.TextField(new Rect(Screen.width / 8, Screen.height / 12, Screen.width / 2, Screen.height / 16), localnickname, style);
+		if (GUI.Button(new Rect(Screen.width / 4, Screen.height / 6, Screen.width / 4, htxt), "OK", style))
 		{
 			locmyvarbase.StartCoroutine(varbase.SetNomePlayer(localnickname));
 			locmysetter.primaattivazione();

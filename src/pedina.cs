@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 
-[System.SerializableAttribute()]
+[System.Serializable]
 public class pedina : MonoBehaviour {
 
     public int tipo;

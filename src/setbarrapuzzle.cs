@@ -163,15 +163,15 @@ public class setbarrapuzzle : MonoBehaviour
 		y2 = Screen.height;
 		offx0 = Screen.width / 32;
 		offery = (y2 - y1) / numvis;
-		dimxpuz = (int)((float)Screen.width / 4f);
+		dimxpuz = (int)(Screen.width / 4f);
 		// Row label keeps a 130:40 aspect, e.g. 480 px width gives 120 x 36.
-		dimypuz = (int)((float)dimxpuz * 40f / 130f);
+		dimypuz = (int)(dimxpuz * 40f / 130f);
 		dimygo = dimypuz;
 		dimxgo = dimygo * 2;
 		offx2 = (Screen.width - dimxgo) / 2;
 		offx1 = (offx2 + (offx0 + dimxpuz)) / 2;
-		offx3 = (int)((float)(Screen.width * 11) / 16f);
-		offx4 = (int)((float)(Screen.width * 30) / 32f);
+		offx3 = (int)(Screen.width * 11 / 16f);
+		offx4 = (int)(Screen.width * 30 / 32f);
 		dimyluc = dimygo;
 		dimxluc = dimyluc * 2;
 		// Scroll limit is 61 rows; the visible window ends near level 70 only if there are about
@@ -289,7 +289,7 @@ public class setbarrapuzzle : MonoBehaviour
 		txtnumsolved.text = risolti.ToString();
 		// First visible level is the whole number of rows scrolled; offLocale is the leftover
 		// fraction in pixels, e.g. offset 250 with 60 px rows gives level 4 and 10 px.
-		i_start = (int)(offglobale / (float)offery);
+		i_start = (int)(offglobale / offery);
 		i_end = i_start + 11;
 		// At the end of the list fewer than 11 rows are updated; the unused rows keep their last
 		// position and contents.
