@@ -43,13 +43,11 @@ public class freccia : MonoBehaviour
 	{
 		Debug.Log("ripos " + locx1 + " " + locy1);
 		GUITexture latexture = (GUITexture)GetComponent("GUITexture");
+		x1 = locx1;
+		y1 = locy1;
 		Rect inset = latexture.pixelInset;
 		inset.width = w2 * 3 / 4;
 		inset.height = h2 * 3 / 4;
-		latexture.pixelInset = inset;
-		x1 = locx1;
-		y1 = locy1;
-		inset = latexture.pixelInset;
 		inset.x = x1 + w2 / 8;
 		inset.y = y1 + h2 / 8;
 		latexture.pixelInset = inset;

@@ -151,12 +151,10 @@ public class setPunteggio : MonoBehaviour
 		offset.x = xnumlev;
 		offset.y = y2txt;
 		txttop.pixelOffset = offset;
+		// Both bars start at full width (dimxbarra). Update then shrinks them to a fraction of it.
 		inset = barramosse.pixelInset;
 		inset.x = xbarr;
 		inset.y = y1barr;
-		barramosse.pixelInset = inset;
-		// Both bars start at full width (dimxbarra). Update then shrinks them to a fraction of it.
-		inset = barramosse.pixelInset;
 		inset.width = dimxbarra;
 		inset.height = hbarr;
 		barramosse.pixelInset = inset;
